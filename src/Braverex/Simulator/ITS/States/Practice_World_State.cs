@@ -1,0 +1,37 @@
+using ITS;
+using Braverex.Simulator.ITS.Tasks;
+using UnityEngine;
+
+namespace Braverex.Simulator.ITS.States
+{
+    public class Practice_World_State : FSMState<TaskManager>
+    {
+        private static readonly Practice_World_State instance = new Practice_World_State();
+        
+        public static Practice_World_State Instance => instance;
+        
+        #region FSMState implementation
+        /// <summary>
+        /// Shows the same "Text4" entry as Text4_State, so the practice world opens with that
+        /// lesson text still on screen.
+        /// </summary>
+        public override void Enter(TaskManager manager)
+        {
+            manager.showText(manager.texts.GetText("Text4"));
+        }
+        
+        public override void Execute(TaskManager manager)
+        {
+            // On exit the flag is cleared, so a further press re-enters this same state and shows
+            // the text again.
+            if (manager.textExitButtonFlag)
+                manager.FSM.ChangeState(Practice_World_State.Instance);
+        }
+        
+        public override void Exit(TaskManager manager)
+        {
+            manager.textExitButtonFlag = false;
+        }
+        #endregion
+    }
+}
