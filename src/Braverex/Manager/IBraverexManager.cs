@@ -24,6 +24,7 @@ namespace Braverex.Manager
 
 	public enum BraverexManagerState
     {
+        OFF,
         CREATED,
         STARTING,
         ALL_MODULES_LOADED,

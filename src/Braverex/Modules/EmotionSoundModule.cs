@@ -1,5 +1,4 @@
 using System;
-using Center;
 using Braverex;
 using Braverex.Manager;
 using UnityEngine;

@@ -94,7 +94,7 @@ namespace Braverex.Modules
                     {
                         if(_wsrc._remoteControlModule != null && _wsrc._remoteControlModule.MessageManager != null)
                             _wsrc._remoteControlModule.MessageManager.QueueMessage("You have sent too many messages at once. The robot has disconnected", MessageIcon.ERROR, 5, true);
-                        Close();
+                        Context.WebSocket.Close();
                     }
                 }
 
@@ -124,8 +124,8 @@ namespace Braverex.Modules
                         _wsrc._braverexManager.Log(LogLvl.ERROR, _wsrc.TAG, "Incorrect password");
                         Status response = new Status("ERROR");
                         response.PutContents("error", "Incorrect password");
-                        _wsrc.NotifyStatus(response);
-                        _wsrc.NotifyStatus(new Status("DIE"));
+                        conn.Send(JsonConverter.StatusToJson(response));
+                        conn.Send(JsonConverter.StatusToJson(new Status("DIE")));
                     }
 
                     return;

@@ -1,4 +1,4 @@
-using BraverexSimContext;
+using static Braverex.Simulator.BraverexSimContext;
 using Braverex.Simulator.Scenes;
 using UnityEngine;
 using System.Collections.Generic;

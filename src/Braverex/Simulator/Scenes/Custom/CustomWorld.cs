@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BraverexSimContext;
+using static Braverex.Simulator.BraverexSimContext;
 
 namespace Braverex.Simulator.Scenes.Custom {
      /// <summary>

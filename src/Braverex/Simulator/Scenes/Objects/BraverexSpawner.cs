@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Braverex.Modules;
 using Braverex.Simulator.Modules;
-using Braverex.Simulator.Utils;
 using UnityEngine;
 
 namespace Braverex.Simulator.Scenes.Objects

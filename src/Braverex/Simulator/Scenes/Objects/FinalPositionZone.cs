@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Braverex.Simulator.Utils;
 using UnityEngine;
 
 namespace Braverex.Simulator.Scenes.Objects

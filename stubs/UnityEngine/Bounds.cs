@@ -1,0 +1,153 @@
+// Stand-in for Unity's Bounds (axis-aligned box by centre and extents).
+using System;
+
+namespace UnityEngine
+{
+    public struct Bounds : IEquatable<Bounds>
+    {
+        private Vector3 m_Center;
+        private Vector3 m_Extents;
+
+        public Bounds(Vector3 center, Vector3 size)
+        {
+            m_Center = center;
+            m_Extents = size * 0.5f;
+        }
+
+        public Vector3 center
+        {
+            get => m_Center;
+            set => m_Center = value;
+        }
+
+        public Vector3 size
+        {
+            get => m_Extents * 2f;
+            set => m_Extents = value * 0.5f;
+        }
+
+        public Vector3 extents
+        {
+            get => m_Extents;
+            set => m_Extents = value;
+        }
+
+        public Vector3 min
+        {
+            get => m_Center - m_Extents;
+            set => SetMinMax(value, max);
+        }
+
+        public Vector3 max
+        {
+            get => m_Center + m_Extents;
+            set => SetMinMax(min, value);
+        }
+
+        public void SetMinMax(Vector3 min, Vector3 max)
+        {
+            m_Extents = (max - min) * 0.5f;
+            m_Center = min + m_Extents;
+        }
+
+        public void Encapsulate(Vector3 point)
+        {
+            SetMinMax(Vector3.Min(min, point), Vector3.Max(max, point));
+        }
+
+        public void Encapsulate(Bounds bounds)
+        {
+            Encapsulate(bounds.center - bounds.extents);
+            Encapsulate(bounds.center + bounds.extents);
+        }
+
+        public bool Contains(Vector3 point)
+        {
+            Vector3 lo = min;
+            Vector3 hi = max;
+            return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
+        }
+
+        public bool Intersects(Bounds bounds)
+        {
+            Vector3 lo = min;
+            Vector3 hi = max;
+            Vector3 olo = bounds.min;
+            Vector3 ohi = bounds.max;
+            return lo.x <= ohi.x && hi.x >= olo.x && lo.y <= ohi.y && hi.y >= olo.y && lo.z <= ohi.z && hi.z >= olo.z;
+        }
+
+        public bool IntersectRay(Ray ray)
+        {
+            return IntersectRay(ray, out _);
+        }
+
+        // Slab test; distance is where the ray enters the box (0 when it starts inside).
+        public bool IntersectRay(Ray ray, out float distance)
+        {
+            float tMin = float.NegativeInfinity;
+            float tMax = float.PositiveInfinity;
+            Vector3 lo = min;
+            Vector3 hi = max;
+            for (int i = 0; i < 3; i++)
+            {
+                float o = ray.origin[i];
+                float d = ray.direction[i];
+                if (MathF.Abs(d) < 1e-12f)
+                {
+                    if (o < lo[i] || o > hi[i])
+                    {
+                        distance = 0f;
+                        return false;
+                    }
+                    continue;
+                }
+                float t1 = (lo[i] - o) / d;
+                float t2 = (hi[i] - o) / d;
+                if (t1 > t2)
+                {
+                    (t1, t2) = (t2, t1);
+                }
+                tMin = MathF.Max(tMin, t1);
+                tMax = MathF.Min(tMax, t2);
+            }
+            if (tMax < 0f || tMin > tMax)
+            {
+                distance = 0f;
+                return false;
+            }
+            distance = MathF.Max(tMin, 0f);
+            return true;
+        }
+
+        public static bool operator ==(Bounds lhs, Bounds rhs)
+        {
+            return lhs.center == rhs.center && lhs.extents == rhs.extents;
+        }
+
+        public static bool operator !=(Bounds lhs, Bounds rhs)
+        {
+            return !(lhs == rhs);
+        }
+
+        public bool Equals(Bounds other)
+        {
+            return m_Center.Equals(other.m_Center) && m_Extents.Equals(other.m_Extents);
+        }
+
+        public override bool Equals(object other)
+        {
+            return other is Bounds b && Equals(b);
+        }
+
+        public override int GetHashCode()
+        {
+            return m_Center.GetHashCode() ^ (m_Extents.GetHashCode() << 2);
+        }
+
+        public override string ToString()
+        {
+            return "Center: " + m_Center + ", Extents: " + m_Extents;
+        }
+    }
+}
