@@ -28,6 +28,11 @@ namespace UnityEngine
 
         public static void Step(float deltaTime = 1f / 60f)
         {
+            // As in Unity, await continuations of scripts come back to the frame loop's thread.
+            if (SynchronizationContext.Current != mainThreadContext)
+            {
+                SynchronizationContext.SetSynchronizationContext(mainThreadContext);
+            }
             Time.BeginFrame(deltaTime);
             Raise(BeforeUpdate);
             RunStarts();
@@ -45,6 +50,7 @@ namespace UnityEngine
 
             RunStarts();
             Broadcast("Update");
+            mainThreadContext.RunPosted();
             MonoBehaviour.RunInvokes();
             Coroutine.Resume(Coroutine.Wait.NextFrame);
             Broadcast("LateUpdate");
@@ -542,6 +548,37 @@ namespace UnityEngine
                 return true;
             }
             return false;
+        }
+
+        private static readonly MainThreadContext mainThreadContext = new MainThreadContext();
+
+        /// <summary>
+        /// Runs what other threads post (await continuations, async void failures) once a frame on
+        /// the loop's thread; an exception is logged and the loop goes on.
+        /// </summary>
+        private sealed class MainThreadContext : SynchronizationContext
+        {
+            private readonly ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>> posted = new ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                posted.Enqueue(new KeyValuePair<SendOrPostCallback, object>(d, state));
+            }
+
+            internal void RunPosted()
+            {
+                for (int n = posted.Count; n > 0 && posted.TryDequeue(out KeyValuePair<SendOrPostCallback, object> work); n--)
+                {
+                    try
+                    {
+                        work.Key(work.Value);
+                    }
+                    catch (Exception e)
+                    {
+                        Debug.LogException(e);
+                    }
+                }
+            }
         }
     }
 }

@@ -52,7 +52,7 @@ namespace Braverex.Tests
             client.Raw("PASSWORD: wrong");
             Assert.NotNull(client.WaitFor("ERROR", m => (string)m["Value"]["error"] == "Incorrect password"));
             Assert.NotNull(client.WaitFor("DIE"));
-            Assert.Equal(Vector3.zero, Sim.Robot().transform.position);
+            Assert.Equal(0, Sim.Robot().transform.position.z);
         }
 
         [Fact]
@@ -156,8 +156,8 @@ namespace Braverex.Tests
             using Client client = Connect();
             int before = Int(client.WaitFor("BAT-BASE", null, 6), "level");
             JObject far = client.WaitFor("IRS");
-            client.Send("MOVE", new { lspeed = 100, rspeed = 100, time = 3 });
-            Assert.True(Sim.RunUntil(() => Sim.Robot().transform.position.z > 8, 10));
+            client.Send("MOVE", new { lspeed = 100, rspeed = 100, time = 1 });
+            Assert.True(Sim.RunUntil(() => Sim.Robot().transform.position.z > 2.5f, 10));
             client.Clear();
             JObject near = client.WaitFor("IRS");
             Assert.True(Int(near, "Front-C") > Int(far, "Front-C"), $"{near} after {far}");

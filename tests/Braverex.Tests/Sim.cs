@@ -5,6 +5,7 @@ using System.IO;
 using System.Threading;
 using System.Linq;
 using Braverex.Modules;
+using Braverex.Simulator;
 using Braverex.Simulator.Scenes;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -28,16 +29,18 @@ namespace Braverex.Tests
 
         static Sim()
         {
-            Directory.CreateDirectory(Home);
+            // MyDocuments is "" unless $HOME/Documents exists, and the custom worlds live under it.
+            Directory.CreateDirectory(Path.Combine(Home, "Documents"));
             Environment.SetEnvironmentVariable("HOME", Home);
         }
 
         /// <summary>
-        /// Clears the engine and the preferences, sets the given ones, loads the world scene and
-        /// runs its first frames.
+        /// Clears the engine and the preferences, sets the given ones, loads the world scene with
+        /// the world file (none: a new world from the template) and runs its first frames.
         /// </summary>
-        public static void Start(Dictionary<string, int> prefs = null, string scene = null)
+        public static void Start(Dictionary<string, int> prefs = null, string world = null, Dictionary<string, float> floatPrefs = null)
         {
+            BraverexSimContext.LoadedCustomWorld = world;
             Engine.Reset();
             PlayerPrefs.DeleteAll();
             PlayerPrefs.SetInt("SimplerRobotPhysics", 1);
@@ -48,8 +51,12 @@ namespace Braverex.Tests
                     PlayerPrefs.SetInt(pref.Key, pref.Value);
                 }
             }
+            foreach (var pref in floatPrefs ?? new Dictionary<string, float>())
+            {
+                PlayerPrefs.SetFloat(pref.Key, pref.Value);
+            }
             Program.RegisterScenes();
-            SceneManager.LoadScene(scene ?? SceneLoader.WorldScene.CustomWorld.ToString());
+            SceneManager.LoadScene(SceneLoader.WorldScene.CustomWorld.ToString());
             // Until every robot's socket listens.
             RunUntil(() => Object.FindObjectsOfType<WebSocketRemoteControlModule>().Length > 0
                 && Object.FindObjectsOfType<WebSocketRemoteControlModule>().All(m => m.Address != ""), 10);

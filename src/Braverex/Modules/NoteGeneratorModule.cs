@@ -143,9 +143,8 @@ namespace Braverex.Modules
                     pcm[i + 1] = sampleL;
                 }
 
-                // AudioClip.Create expects a length in samples per channel, but pcm.Length counts
-                // both channels; the clip is therefore twice durationMs long.
-                clip = AudioClip.Create("Generated Note", pcm.Length, 2, 44100, false);
+                // AudioClip.Create takes the length in samples per channel.
+                clip = AudioClip.Create("Generated Note", pcm.Length / 2, 2, 44100, false);
                 clip.SetData(pcm, 0);
             }
 

@@ -12,8 +12,8 @@ namespace Braverex.Simulator.ITS {
             if (PlayerPrefs.HasKey("programming_level")) {
                 ProgrammingLevel = PlayerPrefs.GetInt("programming_level");
             } else {
-                // When the key is missing, 3 is stored but the property stays 0 in this instance.
-                PlayerPrefs.SetInt("programming_level", 3);
+                ProgrammingLevel = 3;
+                PlayerPrefs.SetInt("programming_level", ProgrammingLevel);
             }
 
             if (PlayerPrefs.HasKey("clue_level")) {

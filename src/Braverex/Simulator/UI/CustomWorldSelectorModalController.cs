@@ -314,7 +314,8 @@ namespace Braverex.Simulator.UI
 
             StandardWorldInfoPanel.transform.Find("WorldSensorsActuators/Sensors/SensorList").GetComponent<TMP_Text>().text = sensorList;
 
-            // A listener is added on every opening and earlier ones are not removed here.
+            // The listener of the last opening is removed first, so Play loads only the world shown.
+            StandardWorldInfoPanel.transform.Find("PlaySceneButton/Button").GetComponent<Button>().onClick.RemoveAllListeners();
             StandardWorldInfoPanel.transform.Find("PlaySceneButton/Button").GetComponent<Button>().AddEventListener(world, StandardWorldSelector.WorldClicked);
         }
     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using TMPro;
-using Braverex.Simulator.Environments;
 
 namespace Braverex.Simulator.UI
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
-using Braverex.Simulator.Environments;
 
 namespace Braverex.Simulator.UI
 {

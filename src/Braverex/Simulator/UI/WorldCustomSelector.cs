@@ -200,9 +200,8 @@ namespace Braverex.Simulator.UI
             // becomes "Arena(Copy)".
             string modWorldName = newWorldName == "" ? currWorldName + "(Copy)" : newWorldName;
 
-            string newPath = currWorldFile.Directory.FullName + "/" + modWorldName + ".json";
+            string newPath = FreeWorldPath(currWorldFile.Directory.FullName, modWorldName, jsonFilePath);
             
-            // File.Move throws if a world with the target name already exists.
             File.Move(jsonFilePath, newPath);
             LoadCustomWorldsButtons();
         }
@@ -215,11 +214,22 @@ namespace Braverex.Simulator.UI
 
             string modWorldName = copiedWorldName == "" ? currWorldName + "(Copy)" : copiedWorldName;
 
-            string newPath = currWorldFile.Directory.FullName + "/" + modWorldName + ".json";
+            string newPath = FreeWorldPath(currWorldFile.Directory.FullName, modWorldName);
 
-            // File.Copy with no overwrite flag throws if the target file already exists.
             File.Copy(jsonFilePath, newPath);
             LoadCustomWorldsButtons();
+        }
+
+        // A name another world file already has gets the first free numbered one, as the editor
+        // names new worlds: with "Maze.json" present, "Maze" gives "Maze_01.json".
+        private static string FreeWorldPath(string directory, string worldName, string ownPath = null)
+        {
+            string path = directory + "/" + worldName + ".json";
+            for (int count = 1; File.Exists(path) && Path.GetFullPath(path) != ownPath; count++)
+            {
+                path = string.Format("{0}/{1}_{2:00}.json", directory, worldName, count);
+            }
+            return path;
         }
 
         

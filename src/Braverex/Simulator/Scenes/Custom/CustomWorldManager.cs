@@ -489,7 +489,8 @@ namespace Braverex.Simulator.Scenes.Custom
                 if (worldObject.Id.Contains("SIGN") && !worldObject.Id.Contains("QR") && !worldObject.Id.Contains("TAG"))
                 {
                     // Set the sign code from the property value, EXAMPLE ("SignType_SignPlateType" => "AUDI_QR")
-                    string[] propParts = (worldObject.PropertyValue!=null?worldObject.PropertyValue:"").Split("_");
+                    // Split at the last "_" only, since sign names such as CRUCE_DERECHA hold one.
+                    string[] propParts = System.Text.RegularExpressions.Regex.Split(worldObject.PropertyValue!=null?worldObject.PropertyValue:"", "_(?=[^_]*$)");
                     objectGO.GetComponentInChildren<RoadSignData>().SetPlate((RoadSignData.SignType)Enum.Parse(typeof(RoadSignData.SignType),propParts[0]));
                     RoadSignData.SignPlateType plateType = (RoadSignData.SignPlateType)Enum.Parse(typeof(RoadSignData.SignPlateType),propParts[1]);
                     if (plateType==RoadSignData.SignPlateType.QR) { objectGO.GetComponentInChildren<RoadSignData>().ToggleQR(); }

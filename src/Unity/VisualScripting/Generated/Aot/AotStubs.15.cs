@@ -9,12 +9,11 @@ namespace Unity.VisualScripting.Generated.Aot
     /// Each method below uses one operator on UnityEngine.Object and one closed
     /// StaticFunctionInvoker type directly in code. Code reached only through reflection or a
     /// visual-script graph has no such direct reference, so on ahead-of-time compiled platforms it
-    /// can be stripped or never compiled. These references keep it in the build. Preserve keeps
-    /// this class from being removed by managed code stripping, and each method carries its own
-    /// Preserve mark as well.
+    /// can be stripped or never compiled. These references keep it in the build. Preserve, put
+    /// once on the class in AotStubs.8.cs, keeps this class from being removed by managed code
+    /// stripping, and each method carries its own Preserve mark as well.
     /// </summary>
-    [UnityEngine.Scripting.Preserve]
-    public class AotStubs
+    public partial class AotStubs
     {
         /// <summary>
         /// Truth test for LayoutGroup. The method name joins the component type with op_Implicit,

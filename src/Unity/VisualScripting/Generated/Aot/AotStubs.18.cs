@@ -4,8 +4,7 @@ namespace Unity.VisualScripting.Generated.Aot {
 	/// or a generic invoker type so that code stripping and the ahead-of-time compiler keep them.
 	/// Nothing in this class is meant to be called at runtime.
 	/// </summary>
-	[UnityEngine.Scripting.Preserve]
-	public class AotStubs {
+	public partial class AotStubs {
 		/// <summary>
 		/// The Preserve attribute on each method keeps the stub itself from being stripped. Without
 		/// it, the references inside the stub could be removed along with it, and the operator

@@ -11,7 +11,7 @@ namespace Unity.VisualScripting.Generated.Aot
 	/// AOT platform.
 	/// </summary>
 	[Preserve]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// Each method is named after a component type and an operator. Its arguments are typed

@@ -8,12 +8,11 @@ using Unity.VisualScripting;
 namespace Unity.VisualScripting.Generated.Aot
 {
     /// <summary>
-    /// Preserve keeps this class through managed code stripping. Nothing in the shown code calls
-    /// its methods, so without the attribute the linker could drop the class and every reference it
-    /// holds.
+    /// Preserve, put once on the class in AotStubs.8.cs, keeps this class through managed code
+    /// stripping. Nothing in the shown code calls its methods, so without the attribute the linker
+    /// could drop the class and every reference it holds.
     /// </summary>
-    [Preserve]
-    public class AotStubs
+    public partial class AotStubs
     {
         /// <summary>
         /// Each stub exists to be compiled, not to do work. Its body names an operator and an

@@ -388,10 +388,10 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
         public void Undo()
         {
 
-            // Undo is allowed while the current index is at most the last state, and redo while it
+            // Undo is allowed while the current index is below the oldest state, and redo while it
             // is above zero, so undo moves the index up and redo moves it down; with 5 states,
-            // undo works at indexes 0 to 4 and redo at 1 to 4.
-            if (WorldManager.GetCurrentStateIndex() <= WorldManager.GetStateCount() - 1)
+            // undo works at indexes 0 to 3 and redo at 1 to 4.
+            if (WorldManager.GetCurrentStateIndex() < WorldManager.GetStateCount() - 1)
             {
                 // Any grabbed or edited object is released before the world state changes, so no
                 // cursor keeps a reference to an object the state change replaces.
@@ -466,7 +466,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
                 var rootRef = hit.collider.gameObject.GetComponent<ColliderRootReference>();
                 // Clicking the object already under edit returns false, so the edit cursor is not
                 // stopped and restarted; only a hit with a ColliderRootReference selects anything.
-                if (rootRef != null && EditCursor.SelectedObject != rootRef)
+                if (rootRef != null && EditCursor.SelectedObject != rootRef.RootObject)
                 {
                     EditCursor.StopEditObject();
                     // The collider may sit on a child, so the editor works on the root object the
