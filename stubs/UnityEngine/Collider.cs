@@ -30,6 +30,7 @@ namespace UnityEngine
         internal sealed class Geometry
         {
             public Collider Owner;
+            public int Version = -1;
             public Transform[] Chain = new Transform[0];
             public Vector3[] Positions = new Vector3[0];
             public Quaternion[] Rotations = new Quaternion[0];
@@ -61,11 +62,13 @@ namespace UnityEngine
                 // A copied component shares the reference; give it its own.
                 g = m_Geometry = new Geometry { Owner = this };
             }
-            else if (Same(g.ShapeCenter, c) && Same(g.ShapeSize, s) && ChainUnchanged(g))
+            else if (Same(g.ShapeCenter, c) && Same(g.ShapeSize, s) && (g.Version == Transform.s_Version || ChainUnchanged(g)))
             {
+                g.Version = Transform.s_Version;
                 return g;
             }
             Rebuild(g, c, s);
+            g.Version = Transform.s_Version;
             return g;
         }
 

@@ -54,6 +54,14 @@ namespace UnityEngine
             MonoBehaviour.RunInvokes();
             Coroutine.Resume(Coroutine.Wait.NextFrame);
             Broadcast("LateUpdate");
+            // As in Unity, each enabled camera that draws into a texture renders after LateUpdate.
+            foreach (Camera camera in Camera.allCameras)
+            {
+                if (camera.targetTexture != null)
+                {
+                    camera.Render();
+                }
+            }
             ProcessDestroys();
             Coroutine.Resume(Coroutine.Wait.EndOfFrame);
             ProcessDestroys();

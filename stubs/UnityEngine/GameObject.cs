@@ -94,6 +94,7 @@ namespace UnityEngine
             }
             bool was = activeInHierarchy;
             m_ActiveSelf = value;
+            Transform.s_Version++;
             bool now = activeInHierarchy;
             if (!was && now)
             {
@@ -199,11 +200,15 @@ namespace UnityEngine
 
         public Component GetComponent(Type type)
         {
-            foreach (Component c in ComponentsSnapshot())
+            // No script runs while the list is read, so it needs no copy.
+            lock (m_Components)
             {
-                if (!c.m_Destroyed && type.IsInstanceOfType(c))
+                foreach (Component c in m_Components)
                 {
-                    return c;
+                    if (!c.m_Destroyed && type.IsInstanceOfType(c))
+                    {
+                        return c;
+                    }
                 }
             }
             return null;
@@ -250,16 +255,17 @@ namespace UnityEngine
             return GetComponentInChildren(type, false);
         }
 
+        // As in Unity, the object itself is searched even when inactive; inactive children are not.
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
-            if (!includeInactive && !activeInHierarchy)
-            {
-                return null;
-            }
             Component found = GetComponent(type);
             if (found != null)
             {
                 return found;
+            }
+            if (!includeInactive && !activeInHierarchy)
+            {
+                return null;
             }
             foreach (Transform child in m_Transform.ChildrenSnapshot())
             {

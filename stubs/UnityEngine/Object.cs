@@ -297,6 +297,7 @@ namespace UnityEngine
             go.m_ActiveSelf = source.m_ActiveSelf;
             go.tag = source.tag;
             go.layer = source.layer;
+            Transform.s_Version++;
             transform.m_LocalPosition = srcTransform.m_LocalPosition;
             transform.m_LocalRotation = srcTransform.m_LocalRotation;
             transform.m_LocalScale = srcTransform.m_LocalScale;
@@ -348,13 +349,32 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (typeof(Delegate).IsAssignableFrom(f.FieldType) || f.IsNotSerialized)
+                    if (typeof(Delegate).IsAssignableFrom(f.FieldType) || f.IsNotSerialized || !Serialized(f))
                     {
                         continue;
                     }
                     f.SetValue(dst, CopyValue(f.GetValue(src), map, depth));
                 }
             }
+        }
+
+        // Unity copies what it serializes: of a script's fields, the public or [SerializeField]
+        // ones of a type it can store; the others keep what the copy's constructor gave them. The
+        // stand-in's own types keep all their state.
+        private static bool Serialized(FieldInfo f)
+        {
+            return f.DeclaringType.Assembly == typeof(Object).Assembly
+                || ((f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && !f.IsInitOnly && Storable(f.FieldType));
+        }
+
+        private static bool Storable(Type t)
+        {
+            if (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
+            {
+                return Storable(t.IsArray ? t.GetElementType() : t.GetGenericArguments()[0]);
+            }
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)
+                || t.Assembly == typeof(Object).Assembly || (t.IsDefined(typeof(SerializableAttribute), false) && !(t.Namespace ?? "").StartsWith("System"));
         }
 
         private static object CopyValue(object value, Dictionary<object, object> map, int depth)

@@ -150,6 +150,7 @@ namespace UnityEngine
         }
     }
 
+    [RequireComponent(typeof(Rigidbody))]
     public class Joint : Component
     {
         public Rigidbody connectedBody { get; set; }

@@ -295,7 +295,11 @@ namespace UnityEngine
                         }
                         c = src.m_Pixels[y * src.m_Width + x];
                     }
-                    SetPixel(destX + i, destY + j, c);
+                    int dx = destX + i, dy = destY + j;
+                    if (dx >= 0 && dy >= 0 && dx < m_Width && dy < m_Height)
+                    {
+                        m_Pixels[dy * m_Width + dx] = Store(c);
+                    }
                 }
             }
         }

@@ -12,6 +12,9 @@ namespace UnityEngine
 
     public class Transform : Component, IEnumerable
     {
+        // Raised by every change of a local pose or parent (and of activation), so cached world
+        // shapes know when to look again.
+        internal static int s_Version;
         internal Vector3 m_LocalPosition = Vector3.zero;
         internal Quaternion m_LocalRotation = Quaternion.identity;
         internal Vector3 m_LocalScale = Vector3.one;
@@ -103,7 +106,7 @@ namespace UnityEngine
                 position = worldPosition;
                 rotation = worldRotation;
                 Vector3 parentScale = parent != null ? parent.lossyScale : Vector3.one;
-                m_LocalScale = new Vector3(Divide(worldScale.x, parentScale.x), Divide(worldScale.y, parentScale.y), Divide(worldScale.z, parentScale.z));
+                s_Version++; m_LocalScale = new Vector3(Divide(worldScale.x, parentScale.x), Divide(worldScale.y, parentScale.y), Divide(worldScale.z, parentScale.z));
             }
             bool isActive = m_GameObject.activeInHierarchy;
             if (!wasActive && isActive)
@@ -125,7 +128,7 @@ namespace UnityEngine
                     m_Parent.m_Children.Remove(this);
                 }
             }
-            m_Parent = parent;
+            s_Version++; m_Parent = parent;
             if (parent != null)
             {
                 lock (parent.m_Children)
@@ -137,7 +140,7 @@ namespace UnityEngine
 
         internal void TakeOver(Transform old)
         {
-            m_LocalPosition = old.m_LocalPosition;
+            s_Version++; m_LocalPosition = old.m_LocalPosition;
             m_LocalRotation = old.m_LocalRotation;
             m_LocalScale = old.m_LocalScale;
             m_Parent = old.m_Parent;
@@ -150,7 +153,7 @@ namespace UnityEngine
             }
             foreach (Transform child in old.ChildrenSnapshot())
             {
-                child.m_Parent = this;
+                s_Version++; child.m_Parent = this;
                 m_Children.Add(child);
             }
         }
@@ -249,37 +252,37 @@ namespace UnityEngine
         public Vector3 localPosition
         {
             get { return m_LocalPosition; }
-            set { m_LocalPosition = value; }
+            set { s_Version++; m_LocalPosition = value; }
         }
 
         public Quaternion localRotation
         {
             get { return m_LocalRotation; }
-            set { m_LocalRotation = value; }
+            set { s_Version++; m_LocalRotation = value; }
         }
 
         public Vector3 localScale
         {
             get { return m_LocalScale; }
-            set { m_LocalScale = value; }
+            set { s_Version++; m_LocalScale = value; }
         }
 
         public Vector3 localEulerAngles
         {
             get { return m_LocalRotation.eulerAngles; }
-            set { m_LocalRotation = Quaternion.Euler(value); }
+            set { s_Version++; m_LocalRotation = Quaternion.Euler(value); }
         }
 
         public Vector3 position
         {
             get { return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
-            set { m_LocalPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
+            set { s_Version++; m_LocalPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
         }
 
         public Quaternion rotation
         {
             get { return m_Parent == null ? m_LocalRotation : m_Parent.rotation * m_LocalRotation; }
-            set { m_LocalRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
+            set { s_Version++; m_LocalRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
         }
 
         public Vector3 eulerAngles
@@ -429,7 +432,7 @@ namespace UnityEngine
             Quaternion q = Quaternion.Euler(eulers);
             if (relativeTo == Space.Self)
             {
-                m_LocalRotation = m_LocalRotation * q;
+                s_Version++; m_LocalRotation = m_LocalRotation * q;
             }
             else
             {

@@ -71,9 +71,10 @@ namespace Braverex.Tests
             Assert.Equal(new Vector3(2, 1, 8), tag.position);
             Assert.Equal(7, tag.GetComponentInChildren<Tag>().GetId());
             Assert.Equal(new Color32(192, 23, 42, 255), (Color32)Element("BLOCK").GetComponentInChildren<Renderer>().material.color);
-            Transform wall = Object.FindObjectsOfType<CustomWorldObjectData>().First(d => d.ObjectName == "WALL").transform;
-            Assert.Equal(new Vector3(5, 1, 1), wall.Find("PositionPivot/RotationPivot/ScalePivot").localScale);
-            Assert.Equal(new Vector3(0, 0, 6), wall.position);
+            // The wall covers its cells: x 0 to 4 and z 6, one unit high.
+            Bounds wall = Object.FindObjectsOfType<CustomWorldObjectData>().First(d => d.ObjectName == "WALL").GetComponentInChildren<Renderer>().bounds;
+            Assert.Equal(new Vector3(0, 0, 6), wall.min);
+            Assert.Equal(new Vector3(5, 1, 7), wall.max);
 
             using Client first = new Client(40404);
             using Client second = new Client(40414);

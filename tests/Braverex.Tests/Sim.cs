@@ -117,12 +117,17 @@ namespace Braverex.Tests
             };
             _socket.Connect();
             Assert.True(_socket.IsAlive, "connected to port " + port);
+            // websocket-sharp drops a socket whose first message comes while the server still runs
+            // its open handler (it hands it on with Delegate.BeginInvoke, which .NET lacks).
+            Sim.RunFor(0.05f);
             if (password != null)
             {
                 Raw("PASSWORD: " + password);
                 Sim.RunFor(0.1f);
             }
         }
+
+        public bool Alive => _socket.ReadyState == WebSocketState.Open;
 
         public void Raw(string text)
         {

@@ -123,12 +123,9 @@ namespace Braverex.Modules
 			}
 		}
 
-		/// <summary>
-		/// Does not call UpdateNotificationPeriod, so the period changes only when
-		/// NotifyAccelerationChange runs.
-		/// </summary>
 		protected void NotifyAcceleration(float xaccel, float yaccel, float zaccel) 
 		{
+			UpdateNotificationPeriod ();
 			foreach (IAccelerationListener l in listeners) 
 			{
 				l.OnAcceleration (xaccel, yaccel, zaccel);

@@ -18,9 +18,9 @@ namespace Braverex.Modules
         this.m = manager;
         rcModule = (IRemoteControlModule) m.GetModuleInstance(typeof(IRemoteControlModule));
         CurrentBattery = 100;
-        // A missing preference reads as 0, giving a duration of 0 and an infinite discharge rate.
+        // A missing preference takes the Options screen's default, 120 minutes.
         // Example: 60 minutes gives 3600 s and about 0.0278 % per second.
-        _maxBatteryDurationSeconds = PlayerPrefs.GetInt("PhoneBatteryDurationMinutes") * 60;
+        _maxBatteryDurationSeconds = PlayerPrefs.GetInt("PhoneBatteryDurationMinutes", 120) * 60;
         _dischargePerSecond = 100f / _maxBatteryDurationSeconds;
     }
 
@@ -48,11 +48,11 @@ namespace Braverex.Modules
 
     public override float GetBatteryLevel()
     {
-        // Uses Time.deltaTime, which is the fixed step when called from FixedUpdate. Nothing
-        // clamps the level at 0, so it keeps going negative.
+        // Uses Time.deltaTime, which is the fixed step when called from FixedUpdate. An empty
+        // battery stays at 0.
         float consumedCharge = Time.deltaTime * _dischargePerSecond;
 
-        CurrentBattery -= consumedCharge;
+        CurrentBattery = Mathf.Max(0, CurrentBattery - consumedCharge);
         return CurrentBattery;
     }
 

@@ -45,12 +45,16 @@ namespace Braverex.Modules
         float val2 = ReadBrightnessValue();
         float lux = SensorValueToLux(val2);
         
-        // Only a changed lux value notifies. The raw value is recorded together with it so the two
-        // stay paired.
+        // Only a changed lux value notifies (or one the period held back). The raw value is
+        // recorded together with it so the two stay paired.
         if(lux != LastBrightnessValue){
             NotifyBrightness(lux, false);
             LastBrightnessValue = lux;
             LastBrightnessRawValue = val2;
+        }
+        else if (RemoteBehind)
+        {
+            NotifyBrightness(lux, false);
         }
 
     }

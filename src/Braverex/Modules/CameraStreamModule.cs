@@ -103,7 +103,6 @@ namespace Braverex.Modules
                 _connectedTcpClient.Dispose();
             }
 
-            _tcpListenerThread.Abort();
             _tcpListener.Stop();
         }
 
@@ -120,10 +119,10 @@ namespace Braverex.Modules
                 // is counted in ticks.
                 if(_frameId >= _syncId)
                 {
-                    _syncId = -1;
                     if (this.SendCameraFrame())
                     {
                         _lastFrameTime = 0;
+                        _syncId = -1;
                     }
                 }
                 _frameId++;

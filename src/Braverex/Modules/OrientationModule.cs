@@ -62,13 +62,17 @@ namespace Braverex.Modules
             yaw %= 360;
 
             // Exact float comparison: any change at all notifies listeners, and the remote post is
-            // still rate-limited.
+            // still rate-limited (a change held back is posted when the period has passed).
             if (yaw != LastOrientation.y || roll != LastOrientation.z || pitch != LastOrientation.x)
             {
                 NotifyOrientationChange(yaw, pitch, roll);
                 LastOrientation.x = pitch;
                 LastOrientation.z = roll;
                 LastOrientation.y = yaw;
+            }
+            else if (RemoteBehind)
+            {
+                NotifyOrientationChange(yaw, pitch, roll);
             }
         }
 

@@ -27,6 +27,8 @@ namespace Braverex.Simulator.Scenes.Objects
             {
                 OptionalModules[index] = new ModuleConfig { moduleName = module, loadModule = active };
             }
+            // The optional modules are in use while any of them is on.
+            UseOptionalModules = OptionalModules.Any(m => m.loadModule);
         }
 
         public bool IsModuleActive(BraverexSimContext.ModuleEnum module)

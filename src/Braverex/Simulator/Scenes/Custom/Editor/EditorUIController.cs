@@ -786,9 +786,9 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
             {
                 spawnerOptions.UseFixedRobot = false;
                 spawnerOptions.SelectedRobot = BraverexSimContext.RobotTypes.Default;
-                // When the world list is empty, robot names are added to the list that
-                // GetWorldRobots returned.
-                allOptions = WorldManager.GetWorldRobots();
+                // A copy of the world's robots, so listing every robot type leaves the world's
+                // list as it is.
+                allOptions = new List<String>(WorldManager.GetWorldRobots());
                 if (allOptions.Count == 0)
                 {
                     foreach (BraverexSimContext.RobotTypes robot in RobotTypeManager.GetAllRobotTypes())
