@@ -115,7 +115,8 @@ public static class Program
         DetectableObject detectable = block.AddComponent<DetectableObject>();
         detectable.Name = "BLOCK";
         detectable.DetectableCollider = block.GetComponentInChildren<Collider>(true);
-        // Seen from any angle up to 15 units (150 in the detector's tenths), confidence 0.95 near to 0.5 far.
+        // Seen from any angle up to 15 units away (150 in the detector's tenths), with a confidence
+        // from 0.95 near to 0.5 far.
         detectable.MaxDetectionRotation = new Vector3(180, 180, 180);
         detectable.MaxDistance = 150;
         detectable.MinVisiblePercent = 0.3f;

@@ -155,8 +155,9 @@ namespace Braverex.Tests
             Sim.Start();
             using Client client = Connect();
             int before = Int(client.WaitFor("BAT-BASE", null, 6), "level");
-            JObject far = client.WaitFor("IRS");
             client.Send("MOVE", new { lspeed = 100, rspeed = 100, time = 1 });
+            // IRS comes when the readings change, so the first ones come as the robot sets off.
+            JObject far = client.WaitFor("IRS");
             Assert.True(Sim.RunUntil(() => Sim.Robot().transform.position.z > 2.5f, 10));
             client.Clear();
             JObject near = client.WaitFor("IRS");

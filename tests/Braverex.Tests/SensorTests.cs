@@ -202,7 +202,7 @@ namespace Braverex.Tests
         }
 
         [Fact]
-        public void PhoneBatteryStaysWithinEmptyAndFullAndLastsTwoHoursByDefault()
+        public void PhoneBatteryStopsAtEmptyAndLastsTwoHoursWithoutAPreference()
         {
             // No PhoneBatteryDurationMinutes: the Options screen's 120 minutes.
             Sim.Start();

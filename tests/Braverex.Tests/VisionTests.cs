@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using Braverex.Modules;
+using Braverex.Simulator.Scenes.Custom;
 using Braverex.Simulator.Scenes.Objects;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
@@ -67,9 +68,12 @@ namespace Braverex.Tests
             return float.Parse((string)status["Value"][key], System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// The first component of the type in the world element of that name.
+        /// </summary>
         private static T Seen<T>(string element) where T : Component
         {
-            return UnityEngine.Object.FindObjectsOfType<T>().First(c => c.GetComponentInParent<Braverex.Simulator.Scenes.Custom.CustomWorldObjectData>()?.name == element);
+            return UnityEngine.Object.FindObjectsOfType<T>().First(c => c.GetComponentInParent<CustomWorldObjectData>()?.name == element);
         }
 
         /// <summary>
@@ -87,6 +91,9 @@ namespace Braverex.Tests
             return new Rect(min, max - min);
         }
 
+        /// <summary>
+        /// The pixel of a world point in the 480 x 640 image, y counted from the top.
+        /// </summary>
         private static Vector2Int Pixel(Vector3 world)
         {
             Vector3 v = Cam.WorldToViewportPoint(world);
