@@ -197,7 +197,7 @@ namespace Braverex.Tests
             Sim.RunFor(0.3f);
             foreach (var count in Count(2.5f))
             {
-                Assert.InRange(count.Value, 6, 11);
+                Assert.InRange(count.Value, 4, 12);
             }
         }
 

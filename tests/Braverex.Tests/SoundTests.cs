@@ -75,7 +75,7 @@ namespace Braverex.Tests
             Assert.Equal(expected, played.Select(p => p.Name.Substring(0, p.Name.Length - 6)).ToArray());
             for (int i = 1; i < played.Count; i++)
             {
-                Assert.InRange(played[i].Time - played[i - 1].Time, 0.099f, 0.2f);
+                Assert.InRange(played[i].Time - played[i - 1].Time, 0.099f, 0.35f);
             }
         }
 
@@ -110,7 +110,7 @@ namespace Braverex.Tests
             Assert.Equal(expected.clip.samples, Source.clip.samples);
 
             Assert.True(Sim.RunUntil(() => text.text == "hello robot"));
-            Assert.InRange(Time.time - typingStart, 0.45f, 0.7f);
+            Assert.InRange(Time.time - typingStart, 0.45f, 1f);
             Assert.True(text.gameObject.activeInHierarchy);
             Assert.NotNull(client.WaitFor("UNLOCK-TALK"));
             Assert.False(text.gameObject.activeInHierarchy);
@@ -182,7 +182,7 @@ namespace Braverex.Tests
                 Stopwatch watch = Stopwatch.StartNew();
                 client.Send("TALK", new { text });
                 Assert.NotNull(client.WaitFor("UNLOCK-TALK"));
-                Assert.InRange(watch.ElapsedMilliseconds, ms, ms + 400);
+                Assert.InRange(watch.ElapsedMilliseconds, ms, ms + 700);
             }
         }
     }

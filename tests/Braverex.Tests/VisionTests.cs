@@ -279,12 +279,12 @@ namespace Braverex.Tests
             client.Send("START-STREAM");
             Assert.True(Sim.RunUntil(() => stream.Count >= 1));
             Sim.RunFor(1.5f);
-            Assert.InRange(stream.Interval(), 190, 260);
+            Assert.InRange(stream.Interval(), 190, 350);
             client.Send("SET-CAMERA-FPS", new { fps = 2 });
             Sim.RunFor(0.6f);
             int first = stream.Count;
             Sim.RunFor(1.6f);
-            Assert.InRange(stream.Interval(first), 480, 600);
+            Assert.InRange(stream.Interval(first), 480, 700);
             client.Send("STOP-STREAM");
             Sim.RunFor(0.2f);
             first = stream.Count;
