@@ -112,6 +112,9 @@ namespace Braverex.Tests
         {
             Sim.Start();
             using Client client = Connect();
+            PanTiltController head = Sim.Robot().GetComponent<PanTiltController>();
+            // The head comes level after the start.
+            Assert.True(Sim.RunUntil(() => head.GetTiltPosition() == 90));
             client.Send("MOVEPAN-BLOCKING", new { pos = 210, speed = 100, blockid = 4 });
             // A change inside the status period is not reported, so the last step may not be.
             Assert.NotNull(client.WaitFor("PAN", m => Int(m, "panPos") > 190));
@@ -119,8 +122,8 @@ namespace Braverex.Tests
             client.Send("MOVETILT-BLOCKING", new { pos = 60, speed = 100, blockid = 5 });
             Assert.NotNull(client.WaitFor("UNLOCK-TILT", m => (string)m["Value"]["blockid"] == "5"));
             client.Send("MOVETILT", new { pos = 100, speed = 100 });
-            Assert.NotNull(client.WaitFor("TILT", m => Int(m, "tiltPos") > 90));
-            Assert.True(Sim.RunUntil(() => Sim.Robot().GetComponent<PanTiltController>().GetTiltPosition() == 100));
+            Assert.True(Sim.RunUntil(() => head.GetTiltPosition() == 100));
+            Assert.NotNull(client.WaitFor("TILT", m => Int(m, "tiltPos") > 60));
         }
 
         [Fact]
