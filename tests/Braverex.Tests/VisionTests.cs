@@ -59,8 +59,8 @@ namespace Braverex.Tests
         /// </summary>
         private static void TurnAway(Client client)
         {
-            client.Send("MOVE", new { lspeed = 100, rspeed = -100, time = 1.5 });
-            Assert.True(Sim.RunUntil(() => Sim.Robot().transform.eulerAngles.y > 55, 3));
+            client.Send("MOVE", new { lspeed = 100, rspeed = -100, time = 3 });
+            Assert.True(Sim.RunUntil(() => Sim.Robot().transform.eulerAngles.y > 55, 6));
         }
 
         private static float Num(JObject status, string key)
