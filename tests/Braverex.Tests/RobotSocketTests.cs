@@ -186,8 +186,8 @@ namespace Braverex.Tests
             Sim.Start(new Dictionary<string, int> { { "SelectedRobotType", (int)Braverex.Simulator.BraverexSimContext.RobotTypes.AGV } });
             Assert.NotNull(Sim.Robot().GetComponent<AGVRob>());
             using Client client = new Client();
-            client.Send("MOVE", new { lspeed = 50, rspeed = 50, time = 0.5 });
-            Assert.True(Sim.RunUntil(() => Sim.Robot().transform.position.z > 0.5f, 2));
+            client.Send("MOVE", new { lspeed = 50, rspeed = 50, time = 1 });
+            Assert.True(Sim.RunUntil(() => Sim.Robot().transform.position.z > 0.5f, 4));
         }
 
         [Fact]

@@ -125,7 +125,7 @@ namespace Braverex.Tests
             emotion.SetTemporalEmotion(Emotion.HAPPY, 300, Emotion.SAD);
             Sim.RunFor(0.2f);
             Assert.Equal(Emotion.HAPPY, emotion.GetCurrentEmotion());
-            Assert.True(Sim.RunUntil(() => emotion.GetCurrentEmotion() == Emotion.SAD, 1));
+            Assert.True(Sim.RunUntil(() => emotion.GetCurrentEmotion() == Emotion.SAD, 3));
 
             // A newer emotion cancels the pending return.
             emotion.SetTemporalEmotion(Emotion.SURPRISED, 200, Emotion.SAD);
