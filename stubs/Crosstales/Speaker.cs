@@ -145,18 +145,6 @@ namespace Crosstales.RTVoice
             return Voices.Count > 0 ? Voices[0] : null;
         }
 
-        public Voice VoiceForName(string name)
-        {
-            foreach (Voice v in Voices)
-            {
-                if (v.Name == name || v.Identifier == name)
-                {
-                    return v;
-                }
-            }
-            return null;
-        }
-
         // Synthesises the text with espeak-ng, puts the clip into the source and plays it; returns the id, or null when it cannot speak.
         public string Speak(string text, AudioSource source = null, Voice voice = null, bool speakImmediately = true,
             float rate = 1f, float pitch = 1f, float volume = 1f, string outputFile = "", bool forceSSML = true)
@@ -240,10 +228,6 @@ namespace Crosstales.RTVoice
                 {
                 }
             }
-        }
-
-        public void Silence()
-        {
         }
 
         // Voices are listed once; the project polls areVoicesReady from worker threads too.

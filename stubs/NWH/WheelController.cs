@@ -41,6 +41,5 @@ namespace NWH.WheelController3D
 
     public class CenterOfMass : MonoBehaviour
     {
-        public Vector3 centerOfMassOffset;
     }
 }

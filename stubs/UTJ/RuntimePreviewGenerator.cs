@@ -7,9 +7,6 @@ public static class RuntimePreviewGenerator
     public static float Padding { get; set; }
     public static Color BackgroundColor { get; set; } = new Color(0.3f, 0.3f, 0.3f, 1f);
     public static float RenderSupersampling { get; set; } = 1f;
-    public static Vector3 PreviewDirection { get; set; } = new Vector3(-0.57735f, -0.57735f, -0.57735f);
-    public static bool MarkTextureNonReadable { get; set; }
-    public static Camera PreviewRenderCamera { get; set; }
 
     private static Texture2D Blank(int width, int height)
     {

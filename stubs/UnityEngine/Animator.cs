@@ -22,13 +22,8 @@ namespace UnityEngine
         }
 
         public void SetBool(string name, bool value) => Set(name, value);
-        public bool GetBool(string name) => Get(name, false);
         public void SetFloat(string name, float value) => Set(name, value);
         public float GetFloat(string name) => Get(name, 0f);
-        public void SetInteger(string name, int value) => Set(name, value);
-        public int GetInteger(string name) => Get(name, 0);
-        public void SetTrigger(string name) => Set(name, true);
-        public void ResetTrigger(string name) => Set(name, false);
 
         public void Play(string stateName, int layer = -1, float normalizedTime = 0f)
         {

@@ -28,8 +28,6 @@ namespace UnityEngine
             }
         }
 
-        public static string dataPath => AppContext.BaseDirectory.TrimEnd('/', '\\');
-
         public static bool isPlaying => true;
 
         public static bool isEditor => false;

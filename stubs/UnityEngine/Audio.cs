@@ -136,10 +136,6 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
-        public float spatialBlend { get; set; }
-        public float panStereo { get; set; }
 
         // Playback is tracked in game time: position = (now - start) * |pitch|.
         private bool _playing;
@@ -213,21 +209,6 @@ namespace UnityEngine
             _startTime = Now;
         }
 
-        public void PlayDelayed(float delay)
-        {
-            _playing = clip != null;
-            _paused = false;
-            _startTime = Now + delay;
-        }
-
-        public void PlayOneShot(AudioClip oneShot, float volumeScale = 1f)
-        {
-            if (oneShot != null)
-            {
-                _oneShotEnd = Mathf.Max(_oneShotEnd, Now + oneShot.length / Rate);
-            }
-        }
-
         public void Stop()
         {
             _playing = false;
@@ -244,14 +225,6 @@ namespace UnityEngine
             }
         }
 
-        public void UnPause()
-        {
-            if (_paused)
-            {
-                _paused = false;
-                _startTime = Now - _pausedAt / Rate;
-            }
-        }
     }
 
     public class AudioListener : Behaviour

@@ -18,12 +18,6 @@ namespace UnityEngine
         public static int height { get; private set; } = 1080;
         public static bool fullScreen { get; set; }
 
-        public static void SetResolution(int width, int height, bool fullscreen)
-        {
-            Screen.width = width;
-            Screen.height = height;
-            fullScreen = fullscreen;
-        }
     }
 
     public class Camera : Behaviour
@@ -36,8 +30,6 @@ namespace UnityEngine
         public RenderTexture targetTexture { get; set; }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public Color backgroundColor { get; set; } = new Color(0.19215687f, 0.3019608f, 0.4745098f, 0f);
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-        public int cullingMask { get; set; } = -1;
         public float depth { get; set; }
 
         private float _aspect = -1f;
@@ -86,11 +78,6 @@ namespace UnityEngine
             set => _aspect = value;
         }
 
-        public void ResetAspect()
-        {
-            _aspect = -1f;
-        }
-
         public Matrix4x4 projectionMatrix
         {
             get
@@ -117,8 +104,6 @@ namespace UnityEngine
                 return m;
             }
         }
-
-        public Matrix4x4 cameraToWorldMatrix => worldToCameraMatrix.inverse;
 
         // Camera-local point: x right, y up, z forward (distance along the view direction).
         private Vector3 ToLocal(Vector3 world)

@@ -333,7 +333,6 @@ namespace UnityEngine
     public class MeshCollider : Collider
     {
         public Mesh sharedMesh { get; set; }
-        public bool convex { get; set; }
 
         // Tested by the mesh's bounds (a unit cube without a mesh).
         internal override void LocalBox(out Vector3 c, out Vector3 s)

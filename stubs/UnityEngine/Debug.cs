@@ -46,11 +46,6 @@ namespace UnityEngine
             Write(LogType.Log, Text(message), null);
         }
 
-        public static void LogFormat(string format, params object[] args)
-        {
-            Write(LogType.Log, string.Format(format, args), null);
-        }
-
         public static void LogWarning(object message)
         {
             Write(LogType.Warning, Text(message), null);
@@ -61,11 +56,6 @@ namespace UnityEngine
             Write(LogType.Warning, Text(message), null);
         }
 
-        public static void LogWarningFormat(string format, params object[] args)
-        {
-            Write(LogType.Warning, string.Format(format, args), null);
-        }
-
         public static void LogError(object message)
         {
             Write(LogType.Error, Text(message), null);
@@ -74,11 +64,6 @@ namespace UnityEngine
         public static void LogError(object message, Object context)
         {
             Write(LogType.Error, Text(message), null);
-        }
-
-        public static void LogErrorFormat(string format, params object[] args)
-        {
-            Write(LogType.Error, string.Format(format, args), null);
         }
 
         public static void LogException(Exception exception)

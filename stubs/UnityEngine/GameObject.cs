@@ -436,11 +436,6 @@ namespace UnityEngine
             return !rooted || t == null;
         }
 
-        public static GameObject FindWithTag(string tag)
-        {
-            return FindGameObjectWithTag(tag);
-        }
-
         public static GameObject FindGameObjectWithTag(string tag)
         {
             foreach (GameObject go in Engine.GameObjectsSnapshot())

@@ -23,7 +23,6 @@ namespace UnityEngine
 
         public virtual Vector3 cellSize { get; set; } = Vector3.one;
         public virtual Vector3 cellGap { get; set; } = Vector3.zero;
-        public virtual CellLayout cellLayout { get; set; } = CellLayout.Rectangle;
         public virtual CellSwizzle cellSwizzle { get; set; } = CellSwizzle.XYZ;
 
         // Maps grid axes to local axes (and back when inverse is set).
@@ -66,8 +65,6 @@ namespace UnityEngine
 
         public Vector3 CellToWorld(Vector3Int cellPosition) => transform.TransformPoint(CellToLocal(cellPosition));
         public Vector3Int WorldToCell(Vector3 worldPosition) => LocalToCell(transform.InverseTransformPoint(worldPosition));
-        public Vector3 LocalToWorld(Vector3 localPosition) => transform.TransformPoint(localPosition);
-        public Vector3 WorldToLocal(Vector3 worldPosition) => transform.InverseTransformPoint(worldPosition);
 
         public Vector3 GetCellCenterLocal(Vector3Int position)
         {

@@ -169,12 +169,6 @@ namespace UnityEngine
             _mousePosition = position;
         }
 
-        public static void SetAxis(string axisName, float value)
-        {
-            Hook();
-            Axes[axisName] = value;
-        }
-
         // Releases everything (for tests).
         public static void ResetState()
         {
@@ -191,11 +185,6 @@ namespace UnityEngine
         // ---- Unity API ----
 
         public static Vector3 mousePosition => _mousePosition;
-        public static Vector2 mouseScrollDelta => new Vector2(0f, GetAxisRaw("Mouse ScrollWheel"));
-        public static bool anyKey => Held.Count > 0;
-        public static bool anyKeyDown => Down.Count > 0;
-        public static bool mousePresent => true;
-        public static int touchCount => 0;
 
         public static bool GetKey(KeyCode key) => Held.Contains(key);
         public static bool GetKeyDown(KeyCode key) => Down.Contains(key);

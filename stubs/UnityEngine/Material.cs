@@ -144,9 +144,6 @@ namespace UnityEngine
         public float GetFloat(string name) => _floats.TryGetValue(Canon(name), out float f) ? f : 0f;
         public float GetFloat(int nameID) => GetFloat(NameOf(nameID));
 
-        public void SetVector(string name, Vector4 value) => _vectors[Canon(Register(name))] = value;
-        public Vector4 GetVector(string name) => _vectors.TryGetValue(Canon(name), out Vector4 v) ? v : new Vector4(0f, 0f, 0f, 0f);
-
         public void SetTexture(string name, Texture value) => _textures[Canon(Register(name))] = value;
         public void SetTexture(int nameID, Texture value) => SetTexture(NameOf(nameID), value);
         public Texture GetTexture(string name) => _textures.TryGetValue(Canon(name), out Texture t) ? t : null;
@@ -157,8 +154,5 @@ namespace UnityEngine
         public void SetTextureOffset(string name, Vector2 value) => _offsets[Canon(name)] = value;
         public Vector2 GetTextureOffset(string name) => _offsets.TryGetValue(Canon(name), out Vector2 v) ? v : new Vector2(0f, 0f);
 
-        public void EnableKeyword(string keyword) => _keywords.Add(keyword);
-        public void DisableKeyword(string keyword) => _keywords.Remove(keyword);
-        public bool IsKeywordEnabled(string keyword) => _keywords.Contains(keyword);
     }
 }

@@ -17,8 +17,6 @@ namespace UnityEngine
             name = "";
         }
 
-        public int vertexCount => _vertices.Length;
-
         public Vector3[] vertices
         {
             get => (Vector3[])_vertices.Clone();
@@ -60,23 +58,6 @@ namespace UnityEngine
             bounds = b;
         }
 
-        public void RecalculateNormals()
-        {
-            var n = new Vector3[_vertices.Length];
-            for (int i = 0; i + 2 < _triangles.Length; i += 3)
-            {
-                int a = _triangles[i], b = _triangles[i + 1], c = _triangles[i + 2];
-                Vector3 face = Vector3.Cross(_vertices[b] - _vertices[a], _vertices[c] - _vertices[a]);
-                n[a] += face;
-                n[b] += face;
-                n[c] += face;
-            }
-            for (int i = 0; i < n.Length; i++)
-            {
-                n[i] = n[i].normalized;
-            }
-            normals = n;
-        }
     }
 
     public class MeshFilter : Component

@@ -90,24 +90,9 @@ namespace UnityEngine
             Coroutine.StopMatching(this, c => c.m_MethodName == methodName);
         }
 
-        public void StopAllCoroutines()
-        {
-            Coroutine.StopMatching(this, c => true);
-        }
-
         public void Invoke(string methodName, float time)
         {
             AddInvoke(methodName, time, 0f);
-        }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            if (repeatRate <= 0f)
-            {
-                Debug.LogError("Invoke repeat rate has to be larger than 0.00001F");
-                return;
-            }
-            AddInvoke(methodName, time, repeatRate);
         }
 
         private void AddInvoke(string methodName, float time, float repeat)

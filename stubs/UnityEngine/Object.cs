@@ -38,11 +38,6 @@ namespace UnityEngine
             }
         }
 
-        public int GetInstanceID()
-        {
-            return m_InstanceId;
-        }
-
         public override int GetHashCode()
         {
             return m_InstanceId;
@@ -105,20 +100,6 @@ namespace UnityEngine
                 return;
             }
             Engine.ScheduleDestroy(obj, t);
-        }
-
-        public static void DestroyImmediate(Object obj)
-        {
-            if (IsNull(obj))
-            {
-                return;
-            }
-            if (obj is Transform)
-            {
-                Debug.LogError("Can't destroy Transform component of '" + obj.name + "'. If you want to destroy the game object, please call 'Destroy' on the game object instead.");
-                return;
-            }
-            Engine.DestroyNow(obj);
         }
 
         public static void DontDestroyOnLoad(Object target)

@@ -5,7 +5,6 @@ namespace UnityEngine
     {
         public bool isPlaying { get; private set; }
         public bool isPaused { get; private set; }
-        public bool isStopped => !isPlaying && !isPaused;
 
         public void Play(bool withChildren = true)
         {

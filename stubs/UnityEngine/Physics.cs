@@ -76,8 +76,6 @@ namespace UnityEngine
 
         public Vector3 point => m_Point;
         public Vector3 normal => m_Normal;
-        public Collider thisCollider => m_ThisCollider;
-        public Collider otherCollider => m_OtherCollider;
         public float separation => m_Separation;
     }
 
@@ -91,29 +89,15 @@ namespace UnityEngine
         public GameObject gameObject => m_Collider != null ? m_Collider.gameObject : null;
         public Transform transform => rigidbody != null ? rigidbody.transform : (m_Collider != null ? m_Collider.transform : null);
         public Rigidbody rigidbody => m_Collider != null ? m_Collider.attachedRigidbody : null;
-        public Vector3 relativeVelocity => m_RelativeVelocity;
         public Vector3 impulse => Vector3.zero;
         public ContactPoint[] contacts => m_Contacts;
-        public int contactCount => m_Contacts.Length;
 
-        public ContactPoint GetContact(int index)
-        {
-            return m_Contacts[index];
-        }
-
-        public int GetContacts(ContactPoint[] contacts)
-        {
-            int n = Math.Min(contacts.Length, m_Contacts.Length);
-            Array.Copy(m_Contacts, contacts, n);
-            return n;
-        }
     }
 
     public static class Physics
     {
         public const int IgnoreRaycastLayer = 1 << 2;
         public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
-        public const int AllLayers = ~0;
 
         public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
         public static bool queriesHitTriggers { get; set; } = true;
@@ -141,7 +125,6 @@ namespace UnityEngine
         }
 
         private static readonly PairComparer Comparer = new PairComparer();
-        private static readonly HashSet<(Collider, Collider)> Ignored = new HashSet<(Collider, Collider)>(Comparer);
         private static Dictionary<(Collider, Collider), PairKind> _contacts = new Dictionary<(Collider, Collider), PairKind>(Comparer);
 
         // The collider list is cached until a collider is created (every collider is made through its constructor).
@@ -182,23 +165,6 @@ namespace UnityEngine
             {
                 Simulate(Time.fixedDeltaTime);
             }
-        }
-
-        public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore = true)
-        {
-            if (ignore)
-            {
-                Ignored.Add((collider1, collider2));
-            }
-            else
-            {
-                Ignored.Remove((collider1, collider2));
-            }
-        }
-
-        public static bool GetIgnoreCollision(Collider collider1, Collider collider2)
-        {
-            return Ignored.Contains((collider1, collider2));
         }
 
         // ---- Raycasts ----
@@ -352,7 +318,7 @@ namespace UnityEngine
                         continue;
                     }
                     var key = (a.Collider, b.Collider);
-                    if (current.ContainsKey(key) || Ignored.Contains(key) || !Overlaps(a, b))
+                    if (current.ContainsKey(key) || !Overlaps(a, b))
                     {
                         continue;
                     }

@@ -124,15 +124,6 @@ namespace UnityEngine
             }
         }
 
-        public static void DeleteKey(string key)
-        {
-            lock (sync)
-            {
-                EnsureLoaded();
-                values.Remove(key);
-            }
-        }
-
         public static void DeleteAll()
         {
             lock (sync)

@@ -6,13 +6,10 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public bool enabled { get; set; } = true;
-        public int sortingOrder { get; set; }
 
         // Arrays are replaced, never changed in place, so a shallow copy of the component stays independent.
         private Material[] _materials = new Material[0];
         private Renderer[] _instancedBy = new Renderer[0];
-
-        public bool isVisible => enabled && gameObject.activeInHierarchy;
 
         public Material sharedMaterial
         {

@@ -47,14 +47,11 @@ namespace UnityEngine
         public Vector3 angularVelocity { get; set; }
         public float mass { get; set; } = 1f;
         public float drag { get; set; }
-        public float angularDrag { get; set; } = 0.05f;
         public bool useGravity { get; set; } = true;
         public bool isKinematic { get; set; }
         public bool detectCollisions { get; set; } = true;
         public RigidbodyConstraints constraints { get; set; }
         public Vector3 centerOfMass { get; set; }
-        public float maxAngularVelocity { get; set; } = 7f;
-        public CollisionDetectionMode collisionDetectionMode { get; set; }
         public RigidbodyInterpolation interpolation { get; set; }
 
         private bool _sleeping;
@@ -70,8 +67,6 @@ namespace UnityEngine
             get => transform.rotation;
             set => transform.rotation = value;
         }
-
-        public Vector3 worldCenterOfMass => transform.TransformPoint(centerOfMass);
 
         public bool freezeRotation
         {
@@ -101,32 +96,9 @@ namespace UnityEngine
             AddForce(new Vector3(x, y, z), mode);
         }
 
-        public void AddRelativeForce(Vector3 force, ForceMode mode = ForceMode.Force)
-        {
-            AddForce(transform.TransformDirection(force), mode);
-        }
-
         public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode = ForceMode.Force)
         {
             AddForce(force, mode);
-        }
-
-        public void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force)
-        {
-        }
-
-        public void AddRelativeTorque(Vector3 torque, ForceMode mode = ForceMode.Force)
-        {
-        }
-
-        public void MovePosition(Vector3 position)
-        {
-            transform.position = position;
-        }
-
-        public void MoveRotation(Quaternion rot)
-        {
-            transform.rotation = rot;
         }
 
         public void Sleep()
@@ -134,29 +106,12 @@ namespace UnityEngine
             _sleeping = true;
         }
 
-        public void WakeUp()
-        {
-            _sleeping = false;
-        }
-
-        public bool IsSleeping()
-        {
-            return _sleeping;
-        }
-
-        public void ResetCenterOfMass()
-        {
-            centerOfMass = Vector3.zero;
-        }
     }
 
     [RequireComponent(typeof(Rigidbody))]
     public class Joint : Component
     {
         public Rigidbody connectedBody { get; set; }
-        public float breakForce { get; set; } = float.PositiveInfinity;
-        public float breakTorque { get; set; } = float.PositiveInfinity;
-        public bool enableCollision { get; set; }
     }
 
     public class FixedJoint : Joint

@@ -92,7 +92,6 @@ namespace UnityEngine
             set => Allocate(m_Width, value);
         }
 
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public TextureWrapMode wrapMode { get; set; } = TextureWrapMode.Repeat;
 
         internal void Allocate(int w, int h)
@@ -133,7 +132,6 @@ namespace UnityEngine
     public class Texture2D : Texture
     {
         public TextureFormat format { get; private set; }
-        public bool isReadable => true;
 
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true)
         {
@@ -149,19 +147,6 @@ namespace UnityEngine
         {
         }
 
-        private static Texture2D _white;
-        private static Texture2D _black;
-
-        public static Texture2D whiteTexture => _white ??= Solid(Color.white);
-        public static Texture2D blackTexture => _black ??= Solid(Color.black);
-
-        private static Texture2D Solid(Color c)
-        {
-            var t = new Texture2D(4, 4);
-            t.Fill(c);
-            return t;
-        }
-
         private bool HasAlpha => format != TextureFormat.RGB24 && format != TextureFormat.RGB565 && format != TextureFormat.R8
             && format != TextureFormat.R16 && format != TextureFormat.RHalf && format != TextureFormat.RFloat && format != TextureFormat.DXT1;
 
@@ -172,26 +157,6 @@ namespace UnityEngine
                 c.a = 255;
             }
             return c;
-        }
-
-        public Color GetPixel(int x, int y)
-        {
-            return Texel(x, y);
-        }
-
-        public Color GetPixelBilinear(float u, float v)
-        {
-            float fx = u * m_Width - 0.5f, fy = v * m_Height - 0.5f;
-            int x0 = (int)System.Math.Floor(fx), y0 = (int)System.Math.Floor(fy);
-            float tx = fx - x0, ty = fy - y0;
-            Color a = Mix(Texel(x0, y0), Texel(x0 + 1, y0), tx);
-            Color b = Mix(Texel(x0, y0 + 1), Texel(x0 + 1, y0 + 1), tx);
-            return Mix(a, b, ty);
-        }
-
-        private static Color Mix(Color a, Color b, float t)
-        {
-            return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
         }
 
         public void SetPixel(int x, int y, Color color)
@@ -302,24 +267,6 @@ namespace UnityEngine
                     }
                 }
             }
-        }
-
-        public byte[] GetRawTextureData()
-        {
-            int comps = HasAlpha ? 4 : 3;
-            var data = new byte[m_Pixels.Length * comps];
-            for (int i = 0; i < m_Pixels.Length; i++)
-            {
-                Color32 c = m_Pixels[i];
-                data[i * comps] = c.r;
-                data[i * comps + 1] = c.g;
-                data[i * comps + 2] = c.b;
-                if (comps == 4)
-                {
-                    data[i * comps + 3] = c.a;
-                }
-            }
-            return data;
         }
 
         public bool LoadImage(byte[] data, bool markNonReadable = false)
@@ -467,11 +414,6 @@ namespace UnityEngine
         {
             _created = true;
             return true;
-        }
-
-        public bool IsCreated()
-        {
-            return _created;
         }
 
         public void Release()

@@ -21,12 +21,6 @@ namespace UnityEngine
 
         public static float deltaTime => s_InFixedStep ? s_FixedDeltaTime : s_DeltaTime;
 
-        public static float unscaledTime => (float)s_UnscaledTime;
-
-        public static float unscaledDeltaTime => s_UnscaledDeltaTime;
-
-        public static float fixedTime => (float)s_FixedTime;
-
         public static float fixedDeltaTime
         {
             get { return s_FixedDeltaTime; }

@@ -158,14 +158,6 @@ namespace UnityEngine
             }
         }
 
-        public void DetachChildren()
-        {
-            foreach (Transform child in ChildrenSnapshot())
-            {
-                child.SetParent(null, true);
-            }
-        }
-
         public bool IsChildOf(Transform parent)
         {
             for (Transform t = this; t != null; t = t.m_Parent)
@@ -201,30 +193,6 @@ namespace UnityEngine
             return current;
         }
 
-        public int GetSiblingIndex()
-        {
-            if (m_Parent == null)
-            {
-                int index = 0;
-                foreach (GameObject go in Engine.GameObjectsSnapshot())
-                {
-                    if (go == m_GameObject)
-                    {
-                        return index;
-                    }
-                    if (go.transform.m_Parent == null)
-                    {
-                        index++;
-                    }
-                }
-                return 0;
-            }
-            lock (m_Parent.m_Children)
-            {
-                return m_Parent.m_Children.IndexOf(this);
-            }
-        }
-
         public void SetSiblingIndex(int index)
         {
             if (m_Parent == null)
@@ -237,11 +205,6 @@ namespace UnityEngine
                 siblings.Remove(this);
                 siblings.Insert(Mathf.Clamp(index, 0, siblings.Count), this);
             }
-        }
-
-        public void SetAsFirstSibling()
-        {
-            SetSiblingIndex(0);
         }
 
         public void SetAsLastSibling()
@@ -319,8 +282,6 @@ namespace UnityEngine
                 return m_Parent == null ? local : m_Parent.localToWorldMatrix * local;
             }
         }
-
-        public Matrix4x4 worldToLocalMatrix => localToWorldMatrix.inverse;
 
         public void SetPositionAndRotation(Vector3 position, Quaternion rotation)
         {

@@ -19,25 +19,6 @@ namespace UnityEngine.SceneManagement
 
         public int buildIndex => m_Name == null ? -1 : m_BuildIndex;
 
-        public bool isLoaded => m_Name != null;
-
-        public bool IsValid()
-        {
-            return m_Name != null;
-        }
-
-        public GameObject[] GetRootGameObjects()
-        {
-            List<GameObject> roots = new List<GameObject>();
-            foreach (GameObject go in Engine.GameObjectsSnapshot())
-            {
-                if (!go.m_Destroyed && go.transform.m_Parent == null && !go.m_DontDestroyOnLoad)
-                {
-                    roots.Add(go);
-                }
-            }
-            return roots.ToArray();
-        }
     }
 
     public class SceneManager
