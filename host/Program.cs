@@ -25,6 +25,8 @@ public static class Program
 {
     public static void Main(string[] args)
     {
+        // The menu writes the missing Options defaults; the host starts past it.
+        OptionsUI.InitializeSettings();
         // No physics engine here: robots run in the project's simpler-physics mode.
         PlayerPrefs.SetInt("SimplerRobotPhysics", 1);
         // The world file to play; with none, a new world is made from the Base template.
@@ -195,7 +197,7 @@ public static class Program
         touch.AddComponent<RawImage>();
         touch.AddComponent<GraphicRaycaster>();
         Transform buttons = Child("ButtonsLayout", canvas).transform;
-        foreach (string name in new[] { "ExitBtn", "PlayPauseBtn", "ReloadBtn", "CameraBtn", "EyeBtn", "SpeedBtn" })
+        foreach (string name in new[] { "ExitBtn", "PlayPauseBtn", "EditBtn", "ReloadBtn", "CameraBtn", "EyeBtn", "SpeedBtn" })
         {
             Child(name, buttons).AddComponent<Button>();
         }
@@ -217,7 +219,8 @@ public static class Program
         {
             messages.MessageIconSprites.Add(new DisplayMessageManager.MessageIconSprite { Icon = icon, Sprite = Sprite.Create(new Texture2D(2, 2), new Rect(0, 0, 2, 2), Vector2.zero) });
         }
-        braverexInterface.AddComponent<UIController>();
+        // A custom world can be edited from where it is played.
+        braverexInterface.AddComponent<UIController>().IsEditableWorld = true;
 
         GameObject simControl = new GameObject("SimControl");
         simControl.AddComponent<RemoteSimControl>();

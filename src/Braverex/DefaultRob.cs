@@ -27,8 +27,8 @@ namespace Braverex
         private static short MIN_PAN_ANG_VEL = 0;
         private static short MAX_TILT_ANG_VEL = 100;
         private static short MIN_TILT_ANG_VEL = 0;
-        private static int MAX_TILT_ANGLE = 105;
-        private static int MIN_TILT_ANGLE = 7;
+        public static int MAX_TILT_ANGLE = 105;
+        public static int MIN_TILT_ANGLE = 7;
         private static int MAX_COLOR_VALUE = 4095;
 
         public ABraverexWheelController wheels;

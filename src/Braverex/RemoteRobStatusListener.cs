@@ -47,16 +47,14 @@ namespace Braverex
         }
 
         /// <summary>
-        /// Sends only when the angle differs from the last one sent. Exact float comparison works
-        /// because DefaultRob rounds pan and tilt to whole degrees.
+        /// Records the angle on every call, for the blocking moves, and hands every call on:
+        /// StatusManager sends a changed angle once its period has passed, so the resting angle
+        /// is sent too.
         /// </summary>
         public void OnMotorPanStatus(MotorStatus status)
         {
-            if (status.GetVariationAngle() != _rrmodule.lastPanPosition)
-            {
-                _rrmodule.lastPanPosition = status.GetVariationAngle();
-                _rrmodule.statusManager.SendPanStatus(status);
-            }
+            _rrmodule.lastPanPosition = status.GetVariationAngle();
+            _rrmodule.statusManager.SendPanStatus(status);
         }
 
         /// <summary>
@@ -72,11 +70,8 @@ namespace Braverex
 
         public void OnMotorTiltStatus(MotorStatus status)
         {
-            if (status.GetVariationAngle() != _rrmodule.lastTiltPosition)
-            {
-                _rrmodule.lastTiltPosition = status.GetVariationAngle();
-                _rrmodule.statusManager.SendTiltStatus(status);
-            }
+            _rrmodule.lastTiltPosition = status.GetVariationAngle();
+            _rrmodule.statusManager.SendTiltStatus(status);
         }
 
         public void OnWallConnectionStatus(WallConnectionStatus wallConnectionStatus)

@@ -179,7 +179,7 @@ namespace UnityEngine
             return RaycastShape(ray.origin, ray.direction.normalized, maxDistance, out hitInfo);
         }
 
-        // Entry distance of a ray into an axis-aligned box; false when it misses or starts inside.
+        // Entry distance of a ray into an axis-aligned box; false when it misses or starts inside or on it.
         private static bool Slab(Vector3 o, Vector3 d, Vector3 min, Vector3 max, float maxDistance, out float tEnter, out int axis, out float axisSign)
         {
             tEnter = float.NegativeInfinity;
@@ -189,7 +189,7 @@ namespace UnityEngine
             return Axis(0, o.x, d.x, min.x, max.x, ref tEnter, ref tExit, ref axis, ref axisSign)
                 && Axis(1, o.y, d.y, min.y, max.y, ref tEnter, ref tExit, ref axis, ref axisSign)
                 && Axis(2, o.z, d.z, min.z, max.z, ref tEnter, ref tExit, ref axis, ref axisSign)
-                && axis >= 0 && tEnter >= 0 && tEnter <= maxDistance;
+                && axis >= 0 && tEnter > 0 && tEnter <= maxDistance;
         }
 
         private static bool Axis(int i, float o, float d, float min, float max, ref float tEnter, ref float tExit, ref int axis, ref float axisSign)
@@ -220,7 +220,7 @@ namespace UnityEngine
             return tEnter <= tExit && tExit >= 0;
         }
 
-        // A ray starting inside the shape does not hit it, as in Unity.
+        // A ray starting inside the shape or on its surface does not hit it, as in Unity.
         internal bool RaycastShape(Vector3 origin, Vector3 dir, float maxDistance, out RaycastHit hit)
         {
             hit = default;

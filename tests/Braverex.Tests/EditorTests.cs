@@ -234,16 +234,17 @@ namespace Braverex.Tests
             Step(3);
             modal.ConfirmSetScreenshot();
             modal.ToggleSaveAsPanel();
-            modal.SaveAsPanel.transform.Find("NameInputField").GetComponent<TMP_InputField>().text = "Saving Copy";
-            File.Delete(Path.Combine(WorldsFolder, "Saving Copy.json"));
+            // An empty name saves a copy under the file's name with "(Copy)".
+            modal.SaveAsPanel.transform.Find("NameInputField").GetComponent<TMP_InputField>().text = "";
+            File.Delete(Path.Combine(WorldsFolder, "Saving(Copy).json"));
             modal.ConfirmSaveAs();
 
-            WorldData copy = JsonConvert.DeserializeObject<WorldData>(File.ReadAllText(Path.Combine(WorldsFolder, "Saving Copy.json")));
+            WorldData copy = JsonConvert.DeserializeObject<WorldData>(File.ReadAllText(Path.Combine(WorldsFolder, "Saving(Copy).json")));
             Assert.Equal((50, 50, "AGV", "GRID"), (copy.FloorSize[0], copy.FloorSize[1], copy.Robots.Single(), copy.FloorType));
             Texture2D thumbnail = new Texture2D(2, 2);
             Assert.True(thumbnail.LoadImage(System.Convert.FromBase64String(copy.Base64Thumbnail)));
             Assert.Equal((Screen.width, Screen.height), (thumbnail.width, thumbnail.height));
-            Assert.Equal("Saving Copy", ui.CurrentWorldName.text);
+            Assert.Equal("Saving(Copy)", ui.CurrentWorldName.text);
             Assert.Equal(new List<int> { 20, 20 }, JsonConvert.DeserializeObject<WorldData>(File.ReadAllText(path)).FloorSize);
         }
 
@@ -260,6 +261,12 @@ namespace Braverex.Tests
             using Client client = new Client(40414);
             client.Send("MOVE", new { lspeed = 50, rspeed = 50, time = 0.5 });
             Assert.True(Sim.RunUntil(() => robot.transform.position.z > 5.2f));
+
+            // The played world's Edit button opens the editor on it again.
+            GameObject.Find("BraverexInterface/UICanvas/ButtonsLayout/EditBtn").GetComponent<Button>().onClick.Invoke();
+            Step(3);
+            Assert.Equal(SceneLoader.WorldScene.CustomWorldEditor.ToString(), SceneManager.GetActiveScene().name);
+            Assert.Equal(2, Saved(EditorUIController.instance).SpawnerElements.Count);
         }
 
         [Fact]

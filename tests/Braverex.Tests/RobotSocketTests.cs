@@ -111,19 +111,22 @@ namespace Braverex.Tests
         public void PanAndTiltMoveTheHeadAndBlockingFormsUnlock()
         {
             Sim.Start();
-            using Client client = Connect();
+            // At the stored LOW frequency, where a status comes at most once a second.
+            using Client client = new Client();
             PanTiltController head = Sim.Robot().GetComponent<PanTiltController>();
             // The head comes level after the start.
             Assert.True(Sim.RunUntil(() => head.GetTiltPosition() == 90));
             client.Send("MOVEPAN-BLOCKING", new { pos = 210, speed = 100, blockid = 4 });
-            // A change inside the status period is not reported, so the last step may not be.
-            Assert.NotNull(client.WaitFor("PAN", m => Int(m, "panPos") > 190));
             Assert.NotNull(client.WaitFor("UNLOCK-PAN", m => (string)m["Value"]["blockid"] == "4"));
-            client.Send("MOVETILT-BLOCKING", new { pos = 60, speed = 100, blockid = 5 });
+            // The angle the head rests at is reported.
+            Assert.NotNull(client.WaitFor("PAN", m => Int(m, "panPos") == 210));
+            // The tilt stops at its highest angle, 105, and the blocking form unlocks there.
+            client.Send("MOVETILT-BLOCKING", new { pos = 120, speed = 100, blockid = 5 });
             Assert.NotNull(client.WaitFor("UNLOCK-TILT", m => (string)m["Value"]["blockid"] == "5"));
+            Assert.NotNull(client.WaitFor("TILT", m => Int(m, "tiltPos") == 105));
             client.Send("MOVETILT", new { pos = 100, speed = 100 });
             Assert.True(Sim.RunUntil(() => head.GetTiltPosition() == 100));
-            Assert.NotNull(client.WaitFor("TILT", m => Int(m, "tiltPos") > 60));
+            Assert.NotNull(client.WaitFor("TILT", m => Int(m, "tiltPos") == 100));
         }
 
         [Fact]
@@ -155,7 +158,11 @@ namespace Braverex.Tests
         [Fact]
         public void BatteryFallsWhileMovingAndFrontIrRisesNearTheWall()
         {
-            Sim.Start();
+            // An unload zone behind the robot, whose side face holds a rear IR sensor's origin.
+            CustomWorldTests.Play(@"{ ""Version"": 9, ""FloorType"": ""GRID"", ""FloorSize"": [20, 20], ""TerrainElements"": [], ""WorldObjectElements"": [],
+  ""SpawnerElements"": [{ ""Id"": ""SPAWNER"", ""Coords"": [0, 0], ""Tier"": 0, ""Rotation"": 0, ""Robot"": null, ""Modules"": [] }],
+  ""SpecialZoneElements"": [{ ""Id"": ""LOADZONE"", ""PropertyValue"": ""UNLOAD"", ""Coords"": [4, -7, 0, -3], ""Tier"": 0, ""Rotation"": 0 }] }", "ZoneBehind");
+            Assert.All(Sim.Robot().GetComponentsInChildren<VirtualIRSensor>(), sensor => Assert.True(double.IsFinite(sensor.CurrentIRIntensity)));
             using Client client = Connect();
             int before = Int(client.WaitFor("BAT-BASE", null, 6), "level");
             client.Send("MOVE", new { lspeed = 100, rspeed = 100, time = 1 });

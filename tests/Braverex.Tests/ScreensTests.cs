@@ -6,9 +6,11 @@ using System.Reflection;
 using Braverex.Modules;
 using Braverex.Simulator;
 using Braverex.Simulator.Scenes;
+using Braverex.Simulator.Scenes.Custom;
 using Braverex.Simulator.UI;
 using Crosstales.RTVoice;
 using Crosstales.RTVoice.Model;
+using Newtonsoft.Json;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Localization.Settings;
@@ -101,6 +103,17 @@ namespace Braverex.Tests
             Assert.True(robot.GetComponent<BraverexFramework>().SimplerPhysics);
             Assert.Equal(FrequencyMode.HIGH, robot.GetComponent<RemoteControlModule>().GetFrequencyMode());
             Assert.Equal(1.5f, robot.GetComponent<SpeechProductionModule>().SpeechRate);
+        }
+
+        [Fact]
+        public void TheHostStartsPastTheMenuWithTheOptionsDefaults()
+        {
+            // Asked to quit before its first frame, Main returns once it is set up.
+            Application.Quit();
+            Program.Main(new string[0]);
+            Input.ConsoleKeys = false;
+            Assert.Equal((1, 1, 0.1f, 1), (PlayerPrefs.GetInt("StatusFrequency"), PlayerPrefs.GetInt("FlipPhoneCamera"),
+                PlayerPrefs.GetFloat("AudioTextSpeed"), PlayerPrefs.GetInt("SimplerRobotPhysics")));
         }
 
         [Fact]
@@ -328,6 +341,12 @@ namespace Braverex.Tests
             Assert.Equal(new[] { "AGV" }, EditorSelectedRobots);
             Assert.Equal("", LoadedCustomWorld);
             Assert.Equal(WorldTabs.CUSTOM, WorldSelectTab);
+
+            // The editor makes the world from the Base template with the chosen floor.
+            SceneManager.LoadScene(SceneLoader.WorldScene.CustomWorldEditor.ToString());
+            Engine.Step();
+            WorldData made = JsonConvert.DeserializeObject<WorldData>(File.ReadAllText(Path.Combine(Worlds, "Farm.json")));
+            Assert.Equal((30, 15, "WOOD"), (made.FloorSize[0], made.FloorSize[1], made.FloorType));
         }
 
         // ---- The screens' objects, as their scenes hold them ----

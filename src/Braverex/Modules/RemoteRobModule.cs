@@ -312,8 +312,9 @@ namespace Braverex.Modules
 
 				m.Log(LogLvl.TRACE, TAG, "MOVE-TILT Degrees: " + pos.ToString() + " Speed: " + speed.ToString());
 
+				// DefaultRob clamps the tilt, so the head stops at the clamped angle.
 				if (speed != 0) {
-					WaitTiltPosition(blockid, pos);
+					WaitTiltPosition(blockid, Mathf.Clamp(pos, DefaultRob.MIN_TILT_ANGLE, DefaultRob.MAX_TILT_ANGLE));
 				} else {
 					Status status = new Status("UNLOCK-TILT");
 					status.PutContents("blockid",blockid.ToString());

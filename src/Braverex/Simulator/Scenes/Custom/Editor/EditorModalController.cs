@@ -70,7 +70,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
             var sceneJsonFileInfo = new FileInfo(WorldJsonPath);
             var sceneJsonFileNameWithoutExtension = Path.GetFileNameWithoutExtension(sceneJsonFileInfo.Name);
             // An empty name saves as the current file name plus "(Copy)", for example "Arena"
-            // becomes "Arena(Copy)". The context still receives the raw empty name.
+            // becomes "Arena(Copy)".
             var newWorldName = name == "" ? sceneJsonFileNameWithoutExtension + "(Copy)" : name;
             var newWorldPath = sceneJsonFileInfo.Directory.FullName + "/" + newWorldName + ".json";
             
@@ -78,7 +78,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
             // stays open.
             File.Copy(WorldJsonPath, newWorldPath);
             BraverexSimContext.LoadedCustomWorld = newWorldPath;
-            BraverexSimContext.EditorWorldName = name;
+            BraverexSimContext.EditorWorldName = newWorldName;
             UIController.SaveWorldAs(newWorldPath);
 
             DisableModal();
