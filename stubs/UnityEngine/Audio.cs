@@ -196,12 +196,6 @@ namespace UnityEngine
             }
         }
 
-        public int timeSamples
-        {
-            get => clip != null ? (int)(time * clip.frequency) : 0;
-            set => time = clip != null && clip.frequency > 0 ? (float)value / clip.frequency : 0f;
-        }
-
         public void Play()
         {
             _playing = clip != null;

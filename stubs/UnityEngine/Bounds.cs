@@ -77,49 +77,6 @@ namespace UnityEngine
             return lo.x <= ohi.x && hi.x >= olo.x && lo.y <= ohi.y && hi.y >= olo.y && lo.z <= ohi.z && hi.z >= olo.z;
         }
 
-        public bool IntersectRay(Ray ray)
-        {
-            return IntersectRay(ray, out _);
-        }
-
-        // Slab test; distance is where the ray enters the box (0 when it starts inside).
-        public bool IntersectRay(Ray ray, out float distance)
-        {
-            float tMin = float.NegativeInfinity;
-            float tMax = float.PositiveInfinity;
-            Vector3 lo = min;
-            Vector3 hi = max;
-            for (int i = 0; i < 3; i++)
-            {
-                float o = ray.origin[i];
-                float d = ray.direction[i];
-                if (MathF.Abs(d) < 1e-12f)
-                {
-                    if (o < lo[i] || o > hi[i])
-                    {
-                        distance = 0f;
-                        return false;
-                    }
-                    continue;
-                }
-                float t1 = (lo[i] - o) / d;
-                float t2 = (hi[i] - o) / d;
-                if (t1 > t2)
-                {
-                    (t1, t2) = (t2, t1);
-                }
-                tMin = MathF.Max(tMin, t1);
-                tMax = MathF.Min(tMax, t2);
-            }
-            if (tMax < 0f || tMin > tMax)
-            {
-                distance = 0f;
-                return false;
-            }
-            distance = MathF.Max(tMin, 0f);
-            return true;
-        }
-
         public static bool operator ==(Bounds lhs, Bounds rhs)
         {
             return lhs.center == rhs.center && lhs.extents == rhs.extents;

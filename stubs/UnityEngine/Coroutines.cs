@@ -98,7 +98,6 @@ namespace UnityEngine
 
         internal MonoBehaviour m_Owner;
         internal IEnumerator m_Routine;
-        internal string m_MethodName;
         private Wait m_Wait;
         private double m_Until;
         private Coroutine m_Child;
@@ -111,9 +110,9 @@ namespace UnityEngine
         {
         }
 
-        internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
         {
-            Coroutine c = new Coroutine { m_Owner = owner, m_Routine = routine, m_MethodName = methodName };
+            Coroutine c = new Coroutine { m_Owner = owner, m_Routine = routine };
             lock (all)
             {
                 all.Add(c);
@@ -166,7 +165,7 @@ namespace UnityEngine
                 {
                     return;
                 }
-                WaitFor(Start(m_Owner, (IEnumerator)current, null));
+                WaitFor(Start(m_Owner, (IEnumerator)current));
             }
         }
 

@@ -51,7 +51,6 @@ namespace UnityEngine
             RunStarts();
             Broadcast("Update");
             mainThreadContext.RunPosted();
-            MonoBehaviour.RunInvokes();
             Coroutine.Resume(Coroutine.Wait.NextFrame);
             Broadcast("LateUpdate");
             // As in Unity, each enabled camera that draws into a texture renders after LateUpdate.
@@ -113,7 +112,6 @@ namespace UnityEngine
         {
             DestroyAll();
             Coroutine.StopAll();
-            MonoBehaviour.ClearInvokes();
             lock (gameObjects)
             {
                 gameObjects.Clear();

@@ -1,4 +1,4 @@
-// Stand-in for Unity's legacy Input: reads no device; tests set key/mouse/axis state, and the host may opt in to console keys. Also sends OnMouseDown/Drag/Up to the collider under the mouse.
+// Stand-in for Unity's legacy Input: reads no device; tests set key and mouse state, and the host may opt in to console keys. Also sends OnMouseDown/Drag/Up to the collider under the mouse.
 using System;
 using System.Collections.Generic;
 
@@ -116,7 +116,6 @@ namespace UnityEngine
         private static readonly HashSet<KeyCode> Down = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> Up = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> ConsoleHeld = new HashSet<KeyCode>();
-        private static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
         private static Vector3 _mousePosition;
         private static GameObject _mouseTarget;
         private static bool _consoleKeys;
@@ -177,7 +176,6 @@ namespace UnityEngine
             Down.Clear();
             Up.Clear();
             ConsoleHeld.Clear();
-            Axes.Clear();
             _mousePosition = Vector3.zero;
             _mouseTarget = null;
         }
@@ -189,72 +187,14 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) => Held.Contains(key);
         public static bool GetKeyDown(KeyCode key) => Down.Contains(key);
         public static bool GetKeyUp(KeyCode key) => Up.Contains(key);
-        public static bool GetKey(string name) => GetKey(ToKeyCode(name));
-        public static bool GetKeyDown(string name) => GetKeyDown(ToKeyCode(name));
-        public static bool GetKeyUp(string name) => GetKeyUp(ToKeyCode(name));
         public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
 
+        // Nothing here turns a mouse wheel or a joystick: every axis rests at 0.
         public static float GetAxis(string axisName)
         {
-            return GetAxisRaw(axisName);
-        }
-
-        public static float GetAxisRaw(string axisName)
-        {
-            if (Axes.TryGetValue(axisName, out float v))
-            {
-                return v;
-            }
-            switch (axisName)
-            {
-                case "Horizontal": return (GetKey(KeyCode.RightArrow) || GetKey(KeyCode.D) ? 1f : 0f) - (GetKey(KeyCode.LeftArrow) || GetKey(KeyCode.A) ? 1f : 0f);
-                case "Vertical": return (GetKey(KeyCode.UpArrow) || GetKey(KeyCode.W) ? 1f : 0f) - (GetKey(KeyCode.DownArrow) || GetKey(KeyCode.S) ? 1f : 0f);
-                default: return 0f;
-            }
-        }
-
-        // Unity's key names: "a", "1", "space", "left shift", "up", "f1", "mouse 0"...
-        private static KeyCode ToKeyCode(string name)
-        {
-            string n = (name ?? "").Trim().ToLowerInvariant();
-            if (n.Length == 1 && n[0] >= 'a' && n[0] <= 'z')
-            {
-                return KeyCode.A + (n[0] - 'a');
-            }
-            if (n.Length == 1 && n[0] >= '0' && n[0] <= '9')
-            {
-                return KeyCode.Alpha0 + (n[0] - '0');
-            }
-            switch (n)
-            {
-                case "space": return KeyCode.Space;
-                case "return": case "enter": return KeyCode.Return;
-                case "escape": return KeyCode.Escape;
-                case "backspace": return KeyCode.Backspace;
-                case "tab": return KeyCode.Tab;
-                case "delete": return KeyCode.Delete;
-                case "up": return KeyCode.UpArrow;
-                case "down": return KeyCode.DownArrow;
-                case "left": return KeyCode.LeftArrow;
-                case "right": return KeyCode.RightArrow;
-                case "left shift": return KeyCode.LeftShift;
-                case "right shift": return KeyCode.RightShift;
-                case "left ctrl": return KeyCode.LeftControl;
-                case "right ctrl": return KeyCode.RightControl;
-                case "left alt": return KeyCode.LeftAlt;
-                case "right alt": return KeyCode.RightAlt;
-            }
-            if (n.StartsWith("f") && int.TryParse(n.Substring(1), out int f) && f >= 1 && f <= 12)
-            {
-                return KeyCode.F1 + (f - 1);
-            }
-            if (n.StartsWith("mouse ") && int.TryParse(n.Substring(6), out int m) && m >= 0 && m <= 6)
-            {
-                return KeyCode.Mouse0 + m;
-            }
-            throw new ArgumentException("Input Key named: " + name + " is unknown");
+            return 0f;
         }
 
         // ---- Per frame ----

@@ -42,9 +42,7 @@ namespace UnityEngine
         private Dictionary<string, Color> _colors = new Dictionary<string, Color>();
         private Dictionary<string, float> _floats = new Dictionary<string, float>();
         private Dictionary<string, Texture> _textures = new Dictionary<string, Texture>();
-        private Dictionary<string, Vector4> _vectors = new Dictionary<string, Vector4>();
         private Dictionary<string, Vector2> _scales = new Dictionary<string, Vector2>();
-        private Dictionary<string, Vector2> _offsets = new Dictionary<string, Vector2>();
         private HashSet<string> _keywords = new HashSet<string>();
 
         public Shader shader { get; set; }
@@ -62,9 +60,7 @@ namespace UnityEngine
             _colors = new Dictionary<string, Color>(source._colors);
             _floats = new Dictionary<string, float>(source._floats);
             _textures = new Dictionary<string, Texture>(source._textures);
-            _vectors = new Dictionary<string, Vector4>(source._vectors);
             _scales = new Dictionary<string, Vector2>(source._scales);
-            _offsets = new Dictionary<string, Vector2>(source._offsets);
             _keywords = new HashSet<string>(source._keywords);
         }
 
@@ -110,20 +106,6 @@ namespace UnityEngine
             set => SetTextureScale("_MainTex", value);
         }
 
-        public Vector2 mainTextureOffset
-        {
-            get => GetTextureOffset("_MainTex");
-            set => SetTextureOffset("_MainTex", value);
-        }
-
-        public bool HasProperty(string name)
-        {
-            string n = Canon(name);
-            return n == "_Color" || n == "_MainTex" || _colors.ContainsKey(n) || _floats.ContainsKey(n) || _textures.ContainsKey(n) || _vectors.ContainsKey(n);
-        }
-
-        public bool HasProperty(int nameID) => HasProperty(NameOf(nameID));
-
         public void SetColor(string name, Color value) => _colors[Canon(Register(name))] = value;
         public void SetColor(int nameID, Color value) => SetColor(NameOf(nameID), value);
 
@@ -151,8 +133,6 @@ namespace UnityEngine
 
         public void SetTextureScale(string name, Vector2 value) => _scales[Canon(name)] = value;
         public Vector2 GetTextureScale(string name) => _scales.TryGetValue(Canon(name), out Vector2 v) ? v : new Vector2(1f, 1f);
-        public void SetTextureOffset(string name, Vector2 value) => _offsets[Canon(name)] = value;
-        public Vector2 GetTextureOffset(string name) => _offsets.TryGetValue(Canon(name), out Vector2 v) ? v : new Vector2(0f, 0f);
 
     }
 }

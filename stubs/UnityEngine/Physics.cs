@@ -193,33 +193,6 @@ namespace UnityEngine
             return Cast(ray.origin, ray.direction, maxDistance, layerMask, queryTriggerInteraction, out hitInfo);
         }
 
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = float.PositiveInfinity,
-            int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-        {
-            return RaycastAll(ray.origin, ray.direction, maxDistance, layerMask, queryTriggerInteraction);
-        }
-
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity,
-            int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-        {
-            var hits = new List<RaycastHit>();
-            float len = direction.magnitude;
-            if (len > 1e-12f)
-            {
-                Vector3 dir = direction / len;
-                bool triggers = HitsTriggers(queryTriggerInteraction);
-                foreach (Collider c in AllColliders())
-                {
-                    if (Queryable(c, layerMask, triggers) && c.RaycastShape(origin, dir, maxDistance, out RaycastHit h))
-                    {
-                        hits.Add(h);
-                    }
-                }
-            }
-            hits.Sort((a, b) => a.distance.CompareTo(b.distance));
-            return hits.ToArray();
-        }
-
         private static bool Cast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask,
             QueryTriggerInteraction query, out RaycastHit hitInfo)
         {

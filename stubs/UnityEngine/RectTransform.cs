@@ -4,23 +4,16 @@ namespace UnityEngine
 {
     public sealed class RectTransform : Transform
     {
-        private Vector2 _anchorMin = new Vector2(0.5f, 0.5f);
-        private Vector2 _anchorMax = new Vector2(0.5f, 0.5f);
         private Vector2 _pivot = new Vector2(0.5f, 0.5f);
         private Vector2 _sizeDelta = new Vector2(100f, 100f);
 
-        // The rectangle in local space: its origin is the pivot; its size is sizeDelta plus the part of
-        // the parent's rectangle spanned by the anchors.
+        // The rectangle in local space: its origin is the pivot; its size is sizeDelta (the anchors
+        // stay at Unity's default, both in the middle of the parent's rectangle).
         public Rect rect
         {
             get
             {
                 Vector2 size = _sizeDelta;
-                if (parent is RectTransform parentRect)
-                {
-                    Rect p = parentRect.rect;
-                    size = new Vector2(size.x + p.width * (_anchorMax.x - _anchorMin.x), size.y + p.height * (_anchorMax.y - _anchorMin.y));
-                }
                 return new Rect(-_pivot.x * size.x, -_pivot.y * size.y, size.x, size.y);
             }
         }
@@ -47,28 +40,6 @@ namespace UnityEngine
             }
         }
 
-        public Vector2 anchorMin
-        {
-            get { return _anchorMin; }
-            set
-            {
-                Vector2 kept = anchoredPosition;
-                _anchorMin = value;
-                anchoredPosition = kept;
-            }
-        }
-
-        public Vector2 anchorMax
-        {
-            get { return _anchorMax; }
-            set
-            {
-                Vector2 kept = anchoredPosition;
-                _anchorMax = value;
-                anchoredPosition = kept;
-            }
-        }
-
         public Vector2 pivot
         {
             get { return _pivot; }
@@ -86,10 +57,7 @@ namespace UnityEngine
             {
                 return Vector2.zero;
             }
-            Rect p = parentRect.rect;
-            float ax = _anchorMin.x + (_anchorMax.x - _anchorMin.x) * _pivot.x;
-            float ay = _anchorMin.y + (_anchorMax.y - _anchorMin.y) * _pivot.y;
-            return new Vector2(p.x + p.width * ax, p.y + p.height * ay);
+            return parentRect.rect.center;
         }
     }
 

@@ -51,7 +51,6 @@ namespace UnityEngine
         public bool isKinematic { get; set; }
         public bool detectCollisions { get; set; } = true;
         public RigidbodyConstraints constraints { get; set; }
-        public Vector3 centerOfMass { get; set; }
         public RigidbodyInterpolation interpolation { get; set; }
 
         private bool _sleeping;
@@ -66,12 +65,6 @@ namespace UnityEngine
         {
             get => transform.rotation;
             set => transform.rotation = value;
-        }
-
-        public bool freezeRotation
-        {
-            get => (constraints & RigidbodyConstraints.FreezeRotation) == RigidbodyConstraints.FreezeRotation;
-            set => constraints = value ? constraints | RigidbodyConstraints.FreezeRotation : constraints & ~RigidbodyConstraints.FreezeRotation;
         }
 
         // Forces are not simulated; a force only changes the kept velocity as one step would.

@@ -106,27 +106,6 @@ namespace UnityEngine
             Color32 c = color;
             Array.Fill(m_Pixels, c);
         }
-
-        internal Color32 Texel(int x, int y)
-        {
-            if (m_Width == 0 || m_Height == 0)
-            {
-                return new Color32(0, 0, 0, 0);
-            }
-            x = Wrap(x, m_Width);
-            y = Wrap(y, m_Height);
-            return m_Pixels[y * m_Width + x];
-        }
-
-        private int Wrap(int v, int size)
-        {
-            if (wrapMode == TextureWrapMode.Repeat)
-            {
-                v %= size;
-                return v < 0 ? v + size : v;
-            }
-            return Math.Clamp(v, 0, size - 1);
-        }
     }
 
     public class Texture2D : Texture
@@ -167,24 +146,6 @@ namespace UnityEngine
             }
         }
 
-        public Color[] GetPixels()
-        {
-            return GetPixels(0, 0, m_Width, m_Height);
-        }
-
-        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
-        {
-            var result = new Color[blockWidth * blockHeight];
-            for (int j = 0; j < blockHeight; j++)
-            {
-                for (int i = 0; i < blockWidth; i++)
-                {
-                    result[j * blockWidth + i] = Texel(x + i, y + j);
-                }
-            }
-            return result;
-        }
-
         public Color32[] GetPixels32()
         {
             return (Color32[])m_Pixels.Clone();
@@ -216,28 +177,6 @@ namespace UnityEngine
 
         public void Apply(bool updateMipmaps = true, bool makeNoLongerReadable = false)
         {
-        }
-
-        public bool Reinitialize(int width, int height)
-        {
-            Allocate(width, height);
-            return true;
-        }
-
-        public bool Reinitialize(int width, int height, TextureFormat format, bool hasMipMap)
-        {
-            this.format = format;
-            return Reinitialize(width, height);
-        }
-
-        public bool Resize(int width, int height)
-        {
-            return Reinitialize(width, height);
-        }
-
-        public bool Resize(int width, int height, TextureFormat format, bool hasMipMap)
-        {
-            return Reinitialize(width, height, format, hasMipMap);
         }
 
         // Copies from RenderTexture.active (the blank screen when none is active).

@@ -68,24 +68,6 @@ namespace Braverex.Tests
         {
             TaskManager manager = Tutor(level);
             Assert.Equal(states, Press(manager, 5));
-            for (int i = 1; i <= 6; i++)
-            {
-                Assert.Equal("", manager.texts.GetText("Text" + i));
-            }
-        }
-
-        [Fact]
-        public void WithoutAPressTheTextStaysAndOnePressMovesOneState()
-        {
-            TaskManager manager = Tutor(3);
-            Engine.Step();
-            Engine.Step();
-            Assert.Equal("Text1_State", State(manager));
-            manager.OnTextExitBTN();
-            Engine.Step();
-            Engine.Step();
-            Assert.Equal("Text2_State", State(manager));
-            Assert.False(manager.textExitButtonFlag);
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace Braverex.Tests
         /// <summary>
         /// An empty scene, with the Options preference RandomSceneBehaviour on or off.
         /// </summary>
-        public static void Fresh(bool random)
+        internal static void Fresh(bool random)
         {
             _ = Sim.Home;
             Engine.Reset();

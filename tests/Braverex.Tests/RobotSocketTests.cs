@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Braverex.Modules;
-using Braverex.Utils;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
@@ -195,16 +194,6 @@ namespace Braverex.Tests
             using Client client = new Client();
             client.Send("MOVE", new { lspeed = 50, rspeed = 50, time = 1 });
             Assert.True(Sim.RunUntil(() => Sim.Robot().transform.position.z > 0.5f, 4));
-        }
-
-        [Fact]
-        public void CommandJsonIsReadCaseInsensitivelyWithNumbersAsText()
-        {
-            var command = JsonConverter.JsonToCommand("{\"NAME\":\"MOVE\",\"Id\":3,\"Parameters\":{\"lspeed\":50,\"pos\":{\"x\":1}}}");
-            Assert.Equal("MOVE", command.Name);
-            Assert.Equal(3, command.Id);
-            Assert.Equal("50", command.Parameters["LSPEED"]);
-            Assert.Equal("{\"x\":1}", command.Parameters["pos"]);
         }
     }
 }

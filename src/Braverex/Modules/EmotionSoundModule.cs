@@ -158,8 +158,8 @@ namespace Braverex.Modules
             {
                 _m.Log(_TAG, c.ToString());
                 
-                // The indexer throws if the command has no "sound" parameter. Unknown names are
-                // logged and play nothing.
+                // The indexer throws if the command has no "sound" parameter. Unknown names fall
+                // through the switch and play nothing.
                 string sound = c.Parameters["sound"];
 
                 switch (sound)
@@ -203,9 +203,6 @@ namespace Braverex.Modules
                         break;
                     case "various":
                         PlaySound(SoundType.VARIOUS_SOUND);
-                        break;
-                    default:
-                        _m.Log(LogLvl.WARNING, _TAG, "Unknown sound: " + sound);
                         break;
                 }
             });

@@ -17,11 +17,6 @@ namespace UnityEngine.EventSystems
             get { return Systems.Count > 0 ? Systems[0] : null; }
         }
 
-        public GameObject currentSelectedGameObject
-        {
-            get { return _selected; }
-        }
-
         public bool alreadySelecting { get; private set; }
 
         protected override void OnEnable()

@@ -6,11 +6,6 @@ namespace UnityEngine.ResourceManagement.AsyncOperations
 {
     public struct AsyncOperationHandle<TObject> : IEnumerator
     {
-        public bool IsDone
-        {
-            get { return true; }
-        }
-
         object IEnumerator.Current
         {
             get { return null; }
