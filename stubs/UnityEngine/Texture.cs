@@ -51,14 +51,6 @@ namespace UnityEngine
         Trilinear = 2
     }
 
-    public enum TextureWrapMode
-    {
-        Repeat = 0,
-        Clamp = 1,
-        Mirror = 2,
-        MirrorOnce = 3
-    }
-
     public enum RenderTextureFormat
     {
         ARGB32 = 0,
@@ -91,8 +83,6 @@ namespace UnityEngine
             get => m_Height;
             set => Allocate(m_Width, value);
         }
-
-        public TextureWrapMode wrapMode { get; set; } = TextureWrapMode.Repeat;
 
         internal void Allocate(int w, int h)
         {

@@ -141,8 +141,7 @@ namespace Braverex.Tests
 
             // The robot starts inside the marker, which counts only once it has been outside: the
             // marker glides off to the first handle before the robot's program drives it there.
-            Sim.RunFor(1);
-            Assert.True(Vector3.Distance(first, route.WaypointMarker.transform.position) < 0.1f);
+            Assert.True(Sim.RunUntil(() => Vector3.Distance(first, route.WaypointMarker.transform.position) < 0.1f));
             using Client client = new Client();
             client.Send("MOVE", new { lspeed = 50, rspeed = 50, time = 20 });
             Assert.True(Sim.RunUntil(() => marker.TargetPosition == second, 15), "reached the first handle");

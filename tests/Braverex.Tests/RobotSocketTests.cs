@@ -98,9 +98,12 @@ namespace Braverex.Tests
             client.Send("MOVEBY-DEGREES", new { wheel = "both", degrees = 180, speed = 50, blockid = 3 });
             Assert.NotNull(client.WaitFor("UNLOCK-MOVE", m => (string)m["Value"]["blockid"] == "3"));
             WheelNonPhysicsController rob = Sim.Robot().GetComponent<WheelNonPhysicsController>();
+            // Stopped past the degrees (by how far depends on the frame times): the wheel stays.
             Sim.RunFor(0.3f);
             float degrees = rob.GetWheelRotation(ABraverexWheelController.Wheel.LEFT);
-            Assert.InRange(degrees, 180, 260);
+            Sim.RunFor(0.3f);
+            Assert.Equal(degrees, rob.GetWheelRotation(ABraverexWheelController.Wheel.LEFT));
+            Assert.True(degrees >= 180, degrees.ToString());
             client.Send("RESET-WHEELS");
             Sim.RunFor(0.3f);
             Assert.Equal(0, rob.GetWheelRotation(ABraverexWheelController.Wheel.LEFT));
