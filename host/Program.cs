@@ -719,7 +719,6 @@ public static class Program
         GameObject visual = Child(name, parent);
         visual.transform.localPosition = localPosition;
         visual.transform.localScale = scale;
-        visual.AddComponent<MeshFilter>();
         visual.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
         return visual;
     }
@@ -732,7 +731,6 @@ public static class Program
         GameObject box = parent == null ? new GameObject(name) : Child(name, parent);
         box.transform.localPosition = localPosition;
         box.transform.localScale = scale;
-        box.AddComponent<MeshFilter>();
         box.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
         box.AddComponent<BoxCollider>();
         return box;

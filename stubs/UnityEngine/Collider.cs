@@ -1,4 +1,4 @@
-// Stand-in for Unity's colliders (Collider, Box/Sphere/Capsule/MeshCollider): shapes for raycasts and trigger overlaps.
+// Stand-in for Unity's colliders (Collider, Box/Sphere/CapsuleCollider): shapes for raycasts and trigger overlaps.
 using System;
 
 namespace UnityEngine
@@ -126,7 +126,12 @@ namespace UnityEngine
                 g.Max = g.SphereCenter + r;
                 return;
             }
-            Matrix4x4 m = g.ToWorld;
+            WorldBox(g.ToWorld, c, s, out g.Min, out g.Max);
+        }
+
+        // The world axis-aligned box around a local box (centre c, size s) under m.
+        internal static void WorldBox(Matrix4x4 m, Vector3 c, Vector3 s, out Vector3 min, out Vector3 max)
+        {
             Vector3 e = s * 0.5f;
             Vector3 ax = m.MultiplyVector(new Vector3(e.x, 0, 0));
             Vector3 ay = m.MultiplyVector(new Vector3(0, e.y, 0));
@@ -136,8 +141,8 @@ namespace UnityEngine
                 Mathf.Abs(ax.y) + Mathf.Abs(ay.y) + Mathf.Abs(az.y),
                 Mathf.Abs(ax.z) + Mathf.Abs(ay.z) + Mathf.Abs(az.z));
             Vector3 wc = m.MultiplyPoint3x4(c);
-            g.Min = wc - we;
-            g.Max = wc + we;
+            min = wc - we;
+            max = wc + we;
         }
 
         public Bounds bounds
@@ -327,27 +332,6 @@ namespace UnityEngine
             float d = 2f * Mathf.Abs(radius);
             s = new Vector3(d, d, d);
             s[Mathf.Clamp(direction, 0, 2)] = Mathf.Max(d, Mathf.Abs(height));
-        }
-    }
-
-    public class MeshCollider : Collider
-    {
-        public Mesh sharedMesh { get; set; }
-
-        // Tested by the mesh's bounds (a unit cube without a mesh).
-        internal override void LocalBox(out Vector3 c, out Vector3 s)
-        {
-            if (sharedMesh != null)
-            {
-                Bounds b = sharedMesh.bounds;
-                c = b.center;
-                s = b.size;
-            }
-            else
-            {
-                c = Vector3.zero;
-                s = Vector3.one;
-            }
         }
     }
 }

@@ -77,22 +77,9 @@ namespace UnityEngine
         {
             get
             {
-                Bounds local = new Bounds(Vector3.zero, Vector3.one);
-                MeshFilter filter = GetComponent<MeshFilter>();
-                if (filter != null && filter.sharedMesh != null)
-                {
-                    local = filter.sharedMesh.bounds;
-                }
-                Matrix4x4 m = transform.localToWorldMatrix;
-                Vector3 e = local.extents;
-                Vector3 ax = m.MultiplyVector(new Vector3(e.x, 0, 0));
-                Vector3 ay = m.MultiplyVector(new Vector3(0, e.y, 0));
-                Vector3 az = m.MultiplyVector(new Vector3(0, 0, e.z));
-                Vector3 we = new Vector3(
-                    Mathf.Abs(ax.x) + Mathf.Abs(ay.x) + Mathf.Abs(az.x),
-                    Mathf.Abs(ax.y) + Mathf.Abs(ay.y) + Mathf.Abs(az.y),
-                    Mathf.Abs(ax.z) + Mathf.Abs(ay.z) + Mathf.Abs(az.z));
-                return new Bounds(m.MultiplyPoint3x4(local.center), we * 2f);
+                // Every renderer here draws the unit cube the host's blank art stands for.
+                Collider.WorldBox(transform.localToWorldMatrix, Vector3.zero, Vector3.one, out Vector3 min, out Vector3 max);
+                return new Bounds((min + max) * 0.5f, max - min);
             }
         }
     }
