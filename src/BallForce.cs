@@ -18,7 +18,7 @@ public class BallForce : MonoBehaviour
         if (other.collider.tag == "WallsAndFloors")
         {
         
-            Vector3 point = other.contacts[0].point - ballTransfrom.position;
+            Vector3 point = other.contacts[0].point;
             // Points from the contact to the ball centre, pushing the ball away from the wall.
             Vector3 direction = (ballTransfrom.position - other.contacts[0].point ).normalized;
             Vector3 force = direction * forceToAdd;
