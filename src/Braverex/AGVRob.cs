@@ -72,6 +72,7 @@ namespace Braverex
         private WheelStatus _rightWheelStatus;
         private StopWarningType _lastStopWarning;
         private bool _braverexBaseSleep;
+        private int _moveGeneration;
         private WallConnectionStatus _wallConnectonStatus = new WallConnectionStatus();
         private DispatcherRobStatusListener _dispatcherRobStatusListener = new DispatcherRobStatusListener();
         private DispatcherStopWarningListener _dispatcherStopWarningListener = new DispatcherStopWarningListener();
@@ -341,7 +342,7 @@ namespace Braverex
         }
         /// <summary>
         /// async void: callers cannot await it and exceptions are not returned to them. A newer
-        /// MoveMT does not cancel this stop loop, which can still stop the motors later.
+        /// MoveMT ends this stop loop without stopping the motors.
         /// </summary>
         public async void MoveMT(int angVelR, int angleR, int angVelL, int angleL)
         {
@@ -351,12 +352,13 @@ namespace Braverex
             int target_wheelvel_l = Math.Max(MIN_ANG_VEL, angVelL);
             target_wheelvel_l = Math.Min(MAX_ANG_VEL, target_wheelvel_l);
 
+            this._moveGeneration++;
             UpdateBothWheelsStatus(target_wheelvel_r, target_wheelvel_l);
             this.wheels.SetWheelsPW(target_wheelvel_r, target_wheelvel_l);
 
             // The angles are targets in encoder degrees, with sign ignored. A zero target stops
             // the motors on the first check.
-            await AngleStopMotors(angleR, angleL);
+            await AngleStopMotors(angVelR == 0 ? 0 : angleR, angVelL == 0 ? 0 : angleL);
 
         }
         public async void MoveMT(int angVelR, int angVelL, long time)
@@ -378,6 +380,7 @@ namespace Braverex
             UpdateBothWheelsStatus(target_wheelvel_r, target_wheelvel_l);
             this.wheels.SetWheelsPW(target_wheelvel_r, target_wheelvel_l);
 
+            this._moveGeneration++;
             // A time larger than int.MaxValue wraps when cast to int.
             await DelayedStopMotors((int)temporal_time);
 
@@ -386,6 +389,7 @@ namespace Braverex
         {
 
 
+            var generation = this._moveGeneration;
             bool rightStop, leftStop;
             rightStop = leftStop = false;
             // Variables medidas en grados.
@@ -417,6 +421,7 @@ namespace Braverex
                 if (rightStop & leftStop) { break; }
 
                 await Task.Delay(100);
+                if (generation != this._moveGeneration) { return; }
             }
             Debug.Log("STOP DEGREE MOVEMENT!");
             this.StopMotors();
@@ -425,6 +430,7 @@ namespace Braverex
         async Task DelayedStopMotors(int duration)
         {
             var tDuration = duration;
+            var generation = this._moveGeneration;
             if (tDuration < 0)
             {
                 // Task.Delay treats -1 as an infinite wait, so a negative duration means the
@@ -432,7 +438,10 @@ namespace Braverex
                 tDuration = -1;
             }
             await Task.Delay(tDuration);
-            this.StopMotors();
+            if (generation == this._moveGeneration)
+            {
+                this.StopMotors();
+            }
         }
         public void StopMotors()
         {
