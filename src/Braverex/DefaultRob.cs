@@ -67,6 +67,9 @@ namespace Braverex
 
         private StopWarningType _lastStopWarning;
 
+        // Incremented on every move command; a pending stop from an older command is skipped.
+        private int _moveGeneration;
+
         /// <summary>
         /// Runs before the first FixedUpdate, which reads the wheels, panTilt and IR lists set up
         /// here. The last step needs a BraverexFramework component on this same GameObject.
@@ -390,9 +393,10 @@ namespace Braverex
             angVelLAux = Math.Min(MAX_ANG_VEL, angVelLAux);
             int angVelRAux = Math.Max(MIN_ANG_VEL, angVelL);
             angVelRAux = Math.Min(MAX_ANG_VEL, angVelRAux);
+            _moveGeneration++;
             UpdateBothWheelsStatus(angVelLAux, angVelRAux);
             wheels.SetWheelsPW(angVelLAux, angVelRAux);
-            await AngleStopMotors(angleR, angleL);
+            await AngleStopMotors(angVelR == 0 ? 0 : angleR, angVelL == 0 ? 0 : angleL);
         }
 
 
@@ -416,6 +420,7 @@ namespace Braverex
             {
                 delayMs = 0;
             }
+            _moveGeneration++;
             UpdateBothWheelsStatus(angVelLAux, angVelRAux);
 
             wheels.SetWheelsPW( angVelLAux, angVelRAux);
@@ -433,6 +438,7 @@ namespace Braverex
         private async Task AngleStopMotors(int limitAngleR, int limitAngleL)
         {
 
+            int generation = _moveGeneration;
             bool rightStop = false;
             bool leftStop = false;
 
@@ -475,6 +481,9 @@ namespace Braverex
 
                 // Task.Delay waits in wall-clock time, not scaled game time.
                 await Task.Delay(50);
+
+                if (generation != _moveGeneration)
+                    return;
             }
 
             Debug.Log("STOP DEGREE MOVEMENT!");
@@ -490,6 +499,7 @@ namespace Braverex
         /// </summary>
         private async Task DelayedStopMotors(int duration)
         {
+            int generation = _moveGeneration;
             int timeToStop = duration;
             // -1 is Task.Delay's infinite wait, so a negative duration never reaches StopMotors.
             if (timeToStop < 0 || timeToStop >= int.MaxValue)
@@ -498,6 +508,9 @@ namespace Braverex
                 timeToStop = Mathf.RoundToInt(timeToStop / Time.timeScale);
 
             await Task.Delay(timeToStop);
+
+            if (generation != _moveGeneration)
+                return;
 
             StopMotors();
         }

@@ -68,6 +68,16 @@ namespace Braverex.Tests
             Assert.Equal(0, stopped.x, 2);
             Sim.RunFor(0.5f);
             Assert.Equal(stopped, Sim.Robot().transform.position);
+
+            // A newer move is not stopped by the older one's time, and a long-written time ends.
+            WheelNonPhysicsController rob = Sim.Robot().GetComponent<WheelNonPhysicsController>();
+            client.Send("MOVE", new { lspeed = 50, rspeed = 50, time = 0.5 });
+            Sim.RunFor(0.3f);
+            client.Send("MOVE", new { lspeed = 40, rspeed = 40, time = "1.000000000" });
+            Sim.RunFor(0.6f);
+            Assert.Equal(40, rob.GetWheelCurrentPW(ABraverexWheelController.Wheel.LEFT));
+            Sim.RunFor(0.8f);
+            Assert.Equal(0, rob.GetWheelCurrentPW(ABraverexWheelController.Wheel.LEFT));
         }
 
         [Fact]
