@@ -25,7 +25,7 @@ namespace Braverex
 
         public void FireRobCommError(Exception ex)
         {
-            foreach (IRobErrorListener listener in _robErrorListeners)
+            foreach (IRobErrorListener listener in _robErrorListeners.ToArray())
                 listener.OnRobError(ex);
         }
     }
