@@ -140,11 +140,10 @@ namespace Braverex.Manager
                             NotifyModuleLoaded(module);
                         }
                     }
-                    catch (ArgumentNullException ex)
+                    catch (Exception ex)
                     {
-                        // Only ArgumentNullException is caught here; a missing type raises
-                        // NullReferenceException from RegisterModule, which passes straight out
-                        // and leaves the state unchanged.
+                        // Any loading error is caught here, including the NullReferenceException
+                        // that RegisterModule raises for a missing type.
                         LogError(TAG, "Error loading moudle", ex);
                         // FrameworkError shuts down the modules loaded so far and sets ERROR
                         // before the exception is rethrown to the caller.
@@ -168,10 +167,13 @@ namespace Braverex.Manager
         public void Shutdown()
         {
             Log(LogLvl.INFO, TAG, "Shutting down Braverex Manager.");
+            FrameworkStateChanged(BraverexManagerState.OFF);
             Debug.Log("Shutting down " + Modules.Count + " modules.");
             // Modules are shut down in load order; an ArgumentNullException from one module does
             // not stop the rest.
-            foreach (IModule module in Modules)
+            List<IModule> toShutdown = new List<IModule>(Modules);
+            Modules.Clear();
+            foreach (IModule module in toShutdown)
             {
                 try
                 {
@@ -185,14 +187,13 @@ namespace Braverex.Manager
                 catch (ArgumentNullException ex)
                 {
                     LogError(TAG, "Error shutdown module", ex);
-                    // This reports through FrameworkError, which calls Shutdown again while the
-                    // list is still being enumerated.
+                    // This reports through FrameworkError, which calls Shutdown again on the
+                    // already emptied list.
                     NotifyModuleError(ex);
                 }
             }
 
-            // The state is not changed here, so after a plain shutdown it stays RUNNING and a
-            // later Startup does nothing.
+            // The state is set to OFF at the start, so a later Startup loads the modules again.
             Modules.Clear();
         }
 
