@@ -55,7 +55,7 @@ namespace Braverex
 
                 _lastMovement = 0f;
             }
-            _lastMovement += Time.deltaTime;
+            _lastMovement += Time.deltaTime * 1000f;
         }
     }
 }
