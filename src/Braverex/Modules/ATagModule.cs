@@ -112,9 +112,8 @@ public abstract class ATagModule : ASensingModule, ITagModule {
     /// </summary>
     protected void NotifyMarkerAppear(TagData tag, string frame_id, bool force = false)
     {
-        // The log line reads the tag's id without a null check, while the status below guards
-        // against a missing TagObject.
-        m.Log(_ATAG, "Tag Appeared " + tag.TagObject.GetId().ToString());
+        // The log line and the status below both guard against a missing TagObject.
+        m.Log(_ATAG, "Tag Appeared " + tag.TagObject?.GetId().ToString());
         
         // Notify local listeners
         foreach(ITagListener listener in this._listeners)
@@ -176,7 +175,7 @@ public abstract class ATagModule : ASensingModule, ITagModule {
     /// </summary>
     protected void NotifyMarkerDisappear(TagData tag, string frame_id, bool force = false)
     {
-        m.Log(_ATAG, "TAG Disappeared " + tag.TagObject.GetId().ToString());
+        m.Log(_ATAG, "TAG Disappeared " + tag.TagObject?.GetId().ToString());
         // Notify local listeners
         foreach (ITagListener listener in this._listeners)
         {
@@ -186,7 +185,7 @@ public abstract class ATagModule : ASensingModule, ITagModule {
         if (rcModule != null)
         {
             Status tagStatus = new Status("TAGLOST");            
-            tagStatus.PutContents("id", tag.TagObject.GetId().ToString());
+            tagStatus.PutContents("id", tag.TagObject?.GetId().ToString() ?? "");
             rcModule.PostStatus(tagStatus);
             UpdateLastNotificationTime();
         }
