@@ -69,10 +69,10 @@ namespace Braverex.Modules
 
             if(rcmodule != null){
 				// A long touch is posted under the same "TAP" name as a tap, but with coordinates
-				// that are not rounded and that use the current culture's format.
+				// that are not rounded and that use the invariant culture's format.
 				Status s = new Status("TAP");
-				s.PutContents("coordx", x.ToString());
-				s.PutContents("coordy", y.ToString());
+				s.PutContents("coordx", x.ToString(System.Globalization.CultureInfo.InvariantCulture));
+				s.PutContents("coordy", y.ToString(System.Globalization.CultureInfo.InvariantCulture));
 				rcmodule.PostStatus(s);
 	        }        
         }
