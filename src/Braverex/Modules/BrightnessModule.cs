@@ -65,8 +65,9 @@ namespace Braverex.Modules
 
     public override float ReadBrightnessValue()
     {
-        // A new Texture2D is allocated on every call and is not reused or destroyed.
-        _rgbTex = new Texture2D(LightSensorTexture.width, LightSensorTexture.height, TextureFormat.RGBA32, false);
+        // The Texture2D is allocated on the first call and reused.
+        if (_rgbTex == null)
+            _rgbTex = new Texture2D(LightSensorTexture.width, LightSensorTexture.height, TextureFormat.RGBA32, false);
         RenderTexture.active = LightSensorTexture;
         // ReadPixels copies from RenderTexture.active, so the camera texture must be made active
         // before this call.
