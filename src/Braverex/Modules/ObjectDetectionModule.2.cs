@@ -95,9 +95,8 @@ namespace Braverex.Modules {
                         // Directions are offsets from the camera, not target points, so a ray can
                         // run past its sample point and hit the object behind it.
                         if (Physics.Raycast(SmartphoneCamera.transform.position, currPoint, out hit, SmartphoneCamera.farClipPlane, ~IgnoredLayers)) {
-                            // Only a hit on the root object counts, so a hit that lands on a child
-                            // collider's own GameObject is not counted as visible.
-                            if (hit.transform.gameObject == detectableObject) {
+                            // A hit on the root object or any of its children counts as visible.
+                            if (hit.transform.IsChildOf(detectableObject.transform)) {
                                 pointsToCheck[i] = Tuple.Create(currPoint, true);
                                 
                                 if (i==0)
