@@ -55,8 +55,7 @@ public class QRTrackingModule : AQRTrackingModule
             var qrInfo = qr.GetComponentInChildren<QRInfo>();
             Collider collider = qrInfo.gameObject.GetComponent<Collider>();
             // Only codes whose collider bounds touch the camera frustum are considered; a code
-            // outside the frustum keeps whatever visible state it had, since neither branch below
-            // runs for it.
+            // outside the frustum is dropped from the visible list.
             if (GeometryUtility.TestPlanesAABB(_planes, collider.bounds))
             {
                 RaycastHit hit;
@@ -228,6 +227,10 @@ public class QRTrackingModule : AQRTrackingModule
                 {
                     _visibleQRObjects.Remove(qrInfo);
                 }
+            }
+            else if (_visibleQRObjects.Contains(qrInfo))
+            {
+                _visibleQRObjects.Remove(qrInfo);
             }
         }
 
