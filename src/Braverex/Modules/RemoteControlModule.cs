@@ -348,6 +348,7 @@ namespace Braverex.Modules
                     HardCommandsPerSecond = _NORMAL_HARD_COMMAND_PER_SEC;
                     break;
             }
+            _hardCommandDelay = 1f / HardCommandsPerSecond;
         }
 
         public FrequencyMode GetFrequencyMode()
