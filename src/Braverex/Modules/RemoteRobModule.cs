@@ -187,15 +187,16 @@ namespace Braverex.Modules
 				Dictionary<string,string> param = c.Parameters;
 				string timeStr = param["time"];
 				int timeInt = 0;
-				// Ten or more characters are treated as an endless move so that multiplying by
-				// 1000 cannot overflow int, e.g. "9999999999" would give a value beyond
+				// Seconds to milliseconds, e.g. "1.5" gives 1500; invariant culture keeps the
+				// dot as decimal separator.
+				double timeMs = double.Parse(timeStr,System.Globalization.CultureInfo.InvariantCulture) * 1e3;
+				// Times reaching int.MaxValue milliseconds are treated as an endless move so that
+				// the conversion cannot overflow int, e.g. "9999999999" would give a value beyond
 				// int.MaxValue.
-				if (timeStr.Length >= 10) {
+				if (timeMs >= int.MaxValue) {
 					timeInt = int.MaxValue;
 				} else {
-					// Seconds to milliseconds, e.g. "1.5" gives 1500; invariant culture keeps the
-					// dot as decimal separator.
-					timeInt =  Mathf.RoundToInt(float.Parse(param["time"],System.Globalization.CultureInfo.InvariantCulture) * 1e3f);
+					timeInt = (int)Math.Round(timeMs);
 				}
 				int speedL = (int)Math.Truncate(float.Parse(param["lspeed"],System.Globalization.CultureInfo.InvariantCulture));
 				int speedR = (int)Math.Truncate(float.Parse(param["rspeed"],System.Globalization.CultureInfo.InvariantCulture));
