@@ -99,11 +99,12 @@ namespace Braverex.Modules
         public bool Equals(TagData other)
         {
             if (other == null) return false;
+            if (this.TagObject == null || other.TagObject == null) return this.TagObject == null && other.TagObject == null;
             return this.TagObject.GetArucoId().Equals(other.TagObject.GetArucoId());
         }
 
         public override bool Equals(object obj) => Equals(obj as TagData);
 
-        public override int GetHashCode() => TagObject.GetArucoId().GetHashCode();
+        public override int GetHashCode() => TagObject == null ? 0 : TagObject.GetArucoId().GetHashCode();
     }
 }
