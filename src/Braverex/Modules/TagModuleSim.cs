@@ -120,7 +120,7 @@ namespace Braverex.Modules
                             {
                                 Debug.DrawRay(SmartphoneCamera.transform.position, (collider.bounds.center - SmartphoneCamera.transform.position), Color.cyan);
 
-                                currentTag = hitObject.GetComponentInChildren<Tag>();
+                                currentTag = tag;
 
                                 // This rotation turns the reversed view ray onto the tag's forward
                                 // and is near identity when the tag faces the camera. Euler angles
