@@ -122,6 +122,7 @@ namespace Braverex.Modules{
 
                     click.position = Input.mousePosition;
                     _raycaster.Raycast (click, clickResults);
+                    if (clickResults.Count > 1) clickResults.RemoveRange(0, clickResults.Count - 1);
 
                     foreach(var v in clickResults){
 
