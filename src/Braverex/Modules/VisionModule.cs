@@ -332,19 +332,19 @@ namespace Braverex.Modules
                         sceneInteractableObjects.Add(obj.gameObject);
                         
                         // If activated and has QR, add to QR recognition
-                        if (obj.gameObject.GetComponentInChildren<QRInfo>() != null && obj.gameObject.activeSelf)
+                        if (EnableQRTracking && obj.gameObject.GetComponentInChildren<QRInfo>() != null && obj.gameObject.activeSelf)
                         {
                             _qrTracking.SceneQRs.Add(obj.gameObject);
                         }
 
                         // If activated and has Tag, add to Tag recognition
-                        if (obj.gameObject.GetComponentInChildren<Tag>() != null && obj.gameObject.activeSelf)
+                        if (EnableTags && obj.gameObject.GetComponentInChildren<Tag>() != null && obj.gameObject.activeSelf)
                         {
                             _tags.SceneTags.Add(obj.gameObject);
                         }
 
                         // If has DetectableObject component, add to object recognition
-                        if (obj.gameObject.GetComponent<DetectableObject>() != null && obj.gameObject.activeSelf)
+                        if (EnableObjectDetection && obj.gameObject.GetComponent<DetectableObject>() != null && obj.gameObject.activeSelf)
                         {
                             _objectDetection.SceneDetectableObjects.Add(obj.gameObject);
                         }
@@ -363,7 +363,7 @@ namespace Braverex.Modules
                         // Is interactable
                         sceneInteractableObjects.Add(obj.gameObject);
                     
-                        if (obj.gameObject.GetComponent<DetectableObject>() != null)
+                        if (EnableObjectDetection && obj.gameObject.GetComponent<DetectableObject>() != null)
                         {
                             _objectDetection.SceneDetectableObjects.Add(obj.gameObject);
                         }
@@ -378,12 +378,12 @@ namespace Braverex.Modules
         private void Update()
         {
             // A destroyed first entry is taken as a sign that the scene objects were replaced;
-            // only index 0 is checked. The objects are reloaded only when blob tracking or object
-            // detection is enabled.
+            // only index 0 is checked. The objects are reloaded when blob tracking, object
+            // detection, QR tracking or tags are enabled.
             if (sceneInteractableObjects.Count > 0 && sceneInteractableObjects[0] == null)
             {
                  // if blob, clear items which are null
-                 if(EnableBlobTracking || EnableObjectDetection)    
+                 if(EnableBlobTracking || EnableObjectDetection || EnableQRTracking || EnableTags)    
                  {
                      // LoadSceneObjects appends, so the lists are replaced first to avoid
                      // duplicates.
@@ -406,7 +406,7 @@ namespace Braverex.Modules
                      _objectDetection.SceneDetectableObjects = new List<GameObject>();
                  }
 
-                 if (EnableBlobTracking || EnableObjectDetection)
+                 if (EnableBlobTracking || EnableObjectDetection || EnableQRTracking || EnableTags)
                  {
                      LoadSceneObjects();
                  }
