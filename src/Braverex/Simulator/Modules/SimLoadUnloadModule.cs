@@ -108,10 +108,9 @@ namespace Braverex.Simulator.Modules
                 if (_remoteSimControl != null && CanNotify())
                 {
                     ItemLoadController itemLoadController = entry.Value.gameObject.GetComponent<ItemLoadController>();
-                    // The first robot without a controller ends the whole report, and the time
-                    // stamp is not updated.
+                    // A robot without a controller is skipped; the others are still reported.
                     if (itemLoadController == null)
-                        return;
+                        continue;
                     bool loaded = itemLoadController.IsLoaded();
                     Status status = new Status("SIM-LOADED-ITEM");
                     status.PutContents("id", entry.Key.ToString());
