@@ -288,7 +288,9 @@ namespace Braverex.Simulator.Scenes.Custom {
             
             var clonedTerrain = TerrainElements.Select(x => (Terrain)x.Clone()).ToList();
             var clonedObjects = WorldObjectElements.Select(x => (WorldObject)x.Clone()).ToList();
-            var clonedZones = SpecialZoneElements.Select(x => (SpecialZone)x.Clone()).ToList();
+            var clonedZones = SpecialZoneElements != null
+                ? SpecialZoneElements.Select(x => (SpecialZone)x.Clone()).ToList()
+                : new List<SpecialZone>();
 
             
             clonedObj.TerrainElements = clonedTerrain;
