@@ -547,7 +547,9 @@ public static class Program
 
     private static CustomWorldManager.MaterialPrefab Paint(string name, Color color)
     {
-        return new CustomWorldManager.MaterialPrefab { name = name, prefab = Blank(color) };
+        Material material = Blank(color);
+        material.name = name;
+        return new CustomWorldManager.MaterialPrefab { name = name, prefab = material };
     }
 
     private static Material Blank(Color color)

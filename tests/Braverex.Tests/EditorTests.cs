@@ -192,6 +192,12 @@ namespace Braverex.Tests
             Assert.Equal("LOAD", world.SpecialZoneElements.Single().PropertyValue);
             Assert.Equal("AGV", world.SpawnerElements.Single().Robot);
             Assert.Equal(new List<BraverexSimContext.ModuleEnum> { BraverexSimContext.ModuleEnum.EmotionModule }, world.SpawnerElements.Single().Modules);
+
+            // A copy of the repainted wall keeps the paint.
+            Click(Cell(-5, -3));
+            Press(KeyCode.LeftControl, KeyCode.D);
+            Click(Cell(8, 8));
+            Assert.Equal(new[] { "RED", "RED" }, Saved(ui).TerrainElements.Select(t => t.Material));
         }
 
         [Fact]

@@ -1018,13 +1018,14 @@ namespace Braverex.Simulator.Scenes.Custom
             CustomWorldObjectData cwod = gobject.GetComponentInChildren<CustomWorldObjectData>();
             if (cwod.PaintableRenderers.Count > 0)
             {
-                Material mat = cwod.PaintableRenderers[0].material;
-                if (MaterialPrefabs.ContainsValue(mat))
+                Material mat = cwod.PaintableRenderers[0].sharedMaterial;
+                // Materials are matched by reference or by asset name, since a renderer may hold
+                // an instance copy of the stored asset. With no match "DEFAULT" is used.
+                string matName = mat != null ? mat.name.Replace(" (Instance)", "") : null;
+                string matKey = MaterialPrefabs.FirstOrDefault(x => x.Value == mat || (x.Value != null && x.Value.name == matName)).Key;
+                if (matKey != null)
                 {
-                    // Materials are compared by reference. A renderer's .material returns an
-                    // instance, which may not equal the stored asset, and in that case "DEFAULT"
-                    // is used.
-                    return MaterialPrefabs.FirstOrDefault(x => x.Value == mat).Key;
+                    return matKey;
                 }
             }
 
