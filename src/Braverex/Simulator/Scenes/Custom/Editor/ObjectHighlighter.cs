@@ -11,6 +11,8 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
     {
         public Material HighlightMaterial;
 
+        private bool highlighted;
+
         // Start is called before the first frame update
         void Start()
         {
@@ -21,16 +23,22 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
 
         void OnDestroy()
         {
-            HighlightToggle(false);
+            if (highlighted)
+            {
+                HighlightToggle(false);
+            }
         }
 
         /// <summary>
-        /// OnDisable and OnDestroy both run when the component is destroyed, so ResetMaterial can
-        /// run twice and remove a real material as well.
+        /// OnDisable and OnDestroy both run when the component is destroyed, so the outline slot
+        /// is only removed while it is present.
         /// </summary>
         void OnDisable()
         {
-            HighlightToggle(false);
+            if (highlighted)
+            {
+                HighlightToggle(false);
+            }
         }
 
         void AddMaterial(GameObject rendererObject)
@@ -72,6 +80,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
 
         public void HighlightToggle(bool highlight)
         {
+            highlighted = highlight;
             if (highlight)
             {
                 var renderers = GetObjectRenderers();
