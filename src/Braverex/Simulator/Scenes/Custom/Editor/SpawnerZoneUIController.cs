@@ -57,6 +57,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
             foreach (var toggle in toggles)
             {
                 toggle.SetSelected(false);
+                toggle.SetDefault(false);
             }
         }
 
