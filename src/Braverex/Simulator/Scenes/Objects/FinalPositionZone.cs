@@ -130,8 +130,8 @@ namespace Braverex.Simulator.Scenes.Objects
         }
 
         /// <summary>
-        /// Per axis, takes the part of the object's extent that sticks out past the zone on the
-        /// side it lies toward, and multiplies the inside fractions of all three axes. Example: the
+        /// Per axis, takes the part of the object's extent that sticks out past the zone on either
+        /// side, and multiplies the inside fractions of all three axes. Example: the
         /// object spans x 4 to 6, the zone spans 0 to 5 with centre 2.5. The overhang is 1 of width
         /// 2, giving 0.5 on x. With y and z fully inside, the result is 0.5.
         /// </summary>
@@ -142,12 +142,11 @@ namespace Braverex.Simulator.Scenes.Objects
             var zoneBounds = ZoneCollider.bounds;
 
             for (var i = 0; i < 3; i++) {
-                var diffFromCoordCenter = objBounds.min[i] > zoneBounds.center[i]
-                    ? objBounds.max[i] - zoneBounds.max[i]
-                    : zoneBounds.min[i] - objBounds.min[i];
+                var diffFromCoordCenter = Mathf.Max(0f, objBounds.max[i] - zoneBounds.max[i])
+                    + Mathf.Max(0f, zoneBounds.min[i] - objBounds.min[i]);
 
-                // Clamp01 keeps each factor in 0 to 1 when the overhang is negative (inside) or
-                // larger than the size. A zero size divides by zero.
+                // Clamp01 keeps each factor in 0 to 1 when the overhang is larger than the size. A
+                // zero size divides by zero.
                 containedPercentage *= Mathf.Clamp01(1 - diffFromCoordCenter / objBounds.size[i]);
             }
 

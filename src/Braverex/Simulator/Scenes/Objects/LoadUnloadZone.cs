@@ -115,9 +115,8 @@ namespace Braverex.Simulator.Scenes.Objects
             var zoneBounds = ZoneCollider.bounds;
 
             for (var i = 0; i < 3; i++) {
-                var diffFromCoordCenter = objBounds.min[i] > zoneBounds.center[i]
-                    ? objBounds.max[i] - zoneBounds.max[i]
-                    : zoneBounds.min[i] - objBounds.min[i];
+                var diffFromCoordCenter = Mathf.Max(0f, objBounds.max[i] - zoneBounds.max[i])
+                    + Mathf.Max(0f, zoneBounds.min[i] - objBounds.min[i]);
 
                 containedPercentage *= Mathf.Clamp01(1 - diffFromCoordCenter / objBounds.size[i]);
             }
