@@ -138,17 +138,17 @@ namespace Braverex.Simulator.UI
                 if (diff.x > panBound || diff.x < -panBound)
                 {
                     if (Target.position.x < TargetLookAt.x)
-                        followOffset.x = diff.x - panBound;
+                        followOffset.x = panBound;
                     else
-                        followOffset.x = diff.x + panBound;
+                        followOffset.x = -panBound;
                 }
 
                 if (diff.z > panBound || diff.z < -panBound)
                 {
                     if (Target.position.z < TargetLookAt.z)
-                        followOffset.z = diff.z - panBound;
+                        followOffset.z = panBound;
                     else
-                        followOffset.z = diff.z + panBound;
+                        followOffset.z = -panBound;
                 }
                 FollowCurrentLookAt = Target.position + followOffset;
                 // The smoothing time is scaled by deltaTime, so the look point settles within a
