@@ -31,7 +31,11 @@ namespace Braverex.Simulator.UI
             // object must be named CustomWorldManager.
             if(_worldGrid == null) 
             {
-                 _worldGrid = GameObject.Find("CustomWorldManager").GetComponent<Grid>();
+                 GameObject worldManager = GameObject.Find("CustomWorldManager");
+                 if (worldManager != null)
+                 {
+                     _worldGrid = worldManager.GetComponent<Grid>();
+                 }
             }
 
             display = false;
@@ -44,7 +48,7 @@ namespace Braverex.Simulator.UI
                 RaycastHit RHit;
                 // A bit mask with only the Default layer set. Triggers are ignored.
                 int LayerNumber = 1 << LayerMask.NameToLayer("Default");
-                if (Physics.Raycast(CameraRay, out RHit, Mathf.Infinity, LayerNumber, QueryTriggerInteraction.Ignore))
+                if (_worldGrid != null && Physics.Raycast(CameraRay, out RHit, Mathf.Infinity, LayerNumber, QueryTriggerInteraction.Ignore))
                 {
                     tilePos = _worldGrid.WorldToCell(RHit.point);
                     // The cell's z is clamped to 0 or above, so a hit below the grid's origin
