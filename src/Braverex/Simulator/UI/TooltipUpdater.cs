@@ -40,10 +40,10 @@ namespace Braverex.Simulator.UI
                 switch (CurrentUIObject.Position)
                 {
                     case ButtonTooltip.TooltipPosition.Bottom:
-                        // Bottom and Top only offset by half the button's height plus the
-                        // separation. They do not add half the tooltip's height, unlike Left and
-                        // Right, which also add half the tooltip's width.
-                        TooltipOffset = new Vector3(0, -CurrentUIObject.Separation - CurrentTransform.rect.height / 2, 0);
+                        // Bottom and Top offset by half the button's height plus the separation
+                        // plus half the tooltip's height, like Left and Right, which add half the
+                        // tooltip's width.
+                        TooltipOffset = new Vector3(0, -CurrentUIObject.Separation - CurrentTransform.rect.height / 2 - TooltipTransform.rect.height / 2, 0);
 
                         break;
                     case ButtonTooltip.TooltipPosition.Left:
@@ -58,7 +58,7 @@ namespace Braverex.Simulator.UI
                         break;
                     case ButtonTooltip.TooltipPosition.Top:
 
-                        TooltipOffset = new Vector3(0, CurrentUIObject.Separation + CurrentTransform.rect.height / 2, 0);
+                        TooltipOffset = new Vector3(0, CurrentUIObject.Separation + CurrentTransform.rect.height / 2 + TooltipTransform.rect.height / 2, 0);
 
                         break;
                 }
