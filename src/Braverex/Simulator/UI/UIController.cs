@@ -251,8 +251,8 @@ namespace Braverex.Simulator.UI
                     RobotTypeManager.GetRobotPreferences(currentBraverex.GetComponent<BraverexFramework>().RobotType);
 
                 TouchUIEnabled = currentRobotPrefs.HasTouchUI;
-                // Shows the touch UI for the new robot type whether or not the POV panel is open.
-                braverexTouchUI.SetActive(TouchUIEnabled);
+                // Shows the touch UI for the new robot type only while the POV panel is open.
+                braverexTouchUI.SetActive(TouchUIEnabled && braverexPOVUI.activeSelf);
 
                 cameraText.text =
                     $"{currentRobotPrefs.RobotBaseName.ToUpper()} {currentBraverex.GetComponent<BraverexFramework>().BraverexIDX} CAMERA";
