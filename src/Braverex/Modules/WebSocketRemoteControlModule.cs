@@ -153,7 +153,9 @@ namespace Braverex.Modules
                     if (LogStatus)
                         _braverexManager.Log(TAG, $"Status: {statusMessage}");
 
-                    foreach (KeyValuePair<int, WebSocket> pair in _connectionsAuthenticated)
+                    List<KeyValuePair<int, WebSocket>> targets;
+                    lock (this) { targets = new List<KeyValuePair<int, WebSocket>>(_connectionsAuthenticated); }
+                    foreach (KeyValuePair<int, WebSocket> pair in targets)
                     {
                         WebSocket conn = pair.Value;
                         if (conn.IsAlive)
@@ -185,7 +187,9 @@ namespace Braverex.Modules
                 {
                     string responseMessage = JsonConverter.ResponseToJson(response);
                     _braverexManager.Log(TAG, $"Response: {responseMessage}");
-                    foreach (KeyValuePair<int, WebSocket> pair in _connectionsAuthenticated)
+                    List<KeyValuePair<int, WebSocket>> targets;
+                    lock (this) { targets = new List<KeyValuePair<int, WebSocket>>(_connectionsAuthenticated); }
+                    foreach (KeyValuePair<int, WebSocket> pair in targets)
                     {
                         WebSocket conn = pair.Value;
                         if (conn.IsAlive)

@@ -63,7 +63,9 @@ namespace Braverex.Simulator
                 Debug.Log(TAG + ": Status: " + statusMessage);
             // Only authenticated connections are notified. Closed sockets are skipped, and a send
             // failure is logged per socket so the other clients still get the message.
-            foreach (KeyValuePair<int, WebSocket> kv in _connectionsAuthenticated)
+            List<KeyValuePair<int, WebSocket>> targets;
+            lock (this) { targets = new List<KeyValuePair<int, WebSocket>>(_connectionsAuthenticated); }
+            foreach (KeyValuePair<int, WebSocket> kv in targets)
             {
                 WebSocket ws = kv.Value;
                 if (ws.IsAlive)
@@ -94,7 +96,9 @@ namespace Braverex.Simulator
             }
             string statusMessage = JsonConverter.ResponseToJson(response);
             Debug.Log(TAG + ": Response: " + statusMessage);
-            foreach (KeyValuePair<int, WebSocket> kv in _connectionsAuthenticated)
+            List<KeyValuePair<int, WebSocket>> targets;
+            lock (this) { targets = new List<KeyValuePair<int, WebSocket>>(_connectionsAuthenticated); }
+            foreach (KeyValuePair<int, WebSocket> kv in targets)
             {
                 WebSocket ws = kv.Value;
                 if (ws.IsAlive)
