@@ -44,8 +44,8 @@ namespace Braverex
 		// START API
 		public void WriteCurrentMessage()
 		{
-			// Starting a new message while a previous typing coroutine still runs makes both
-			// append to the same text.
+			// Any previous typing coroutine is stopped so only one appends to the text.
+			StopAllCoroutines();
 			SpeechText.SetText("");
 			SpeechBubble.SetActive(true);
 			StartCoroutine(TypeSpeechMessage());

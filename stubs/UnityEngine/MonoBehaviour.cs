@@ -23,5 +23,10 @@ namespace UnityEngine
             }
             return Coroutine.Start(this, routine);
         }
+
+        public void StopAllCoroutines()
+        {
+            Coroutine.StopMatching(this, c => true);
+        }
     }
 }

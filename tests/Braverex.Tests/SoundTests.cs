@@ -109,6 +109,12 @@ namespace Braverex.Tests
             Assert.True(text.gameObject.activeInHierarchy);
             Assert.NotNull(client.WaitFor("UNLOCK-TALK"));
             Assert.False(text.gameObject.activeInHierarchy);
+
+            // A text that comes while another is typed replaces it.
+            client.Send("TALK", new { text = "first words" });
+            Sim.RunFor(0.2f);
+            client.Send("TALK", new { text = "second" });
+            Assert.True(Sim.RunUntil(() => text.text == "second", 2));
         }
 
         [Fact]
