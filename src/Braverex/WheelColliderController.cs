@@ -31,9 +31,9 @@ namespace Braverex
         // START INIT
         void Start()
         {
-            // The body starts frozen; it is only unfrozen by the FreezeWhenStopped branch, so with
-            // PID or that option off it stays frozen.
-            BraverexBody.constraints = RigidbodyConstraints.FreezeAll;
+            // The body starts frozen only when the FreezeWhenStopped branch will later unfreeze it;
+            // with PID or that option off it starts free.
+            BraverexBody.constraints = (EnablePID && FreezeWhenStopped) ? RigidbodyConstraints.FreezeAll : RigidbodyConstraints.None;
             BraverexBody.useGravity = true;
             BraverexBody.isKinematic = false;
             
@@ -218,12 +218,12 @@ namespace Braverex
             
             wheel.ProportionalError = wheel.Kp * error;
             
-            // Uses fixedDeltaTime although it runs in Update.
-            wheel.IntegralError += wheel.Ki * error * Time.fixedDeltaTime;
+            // Uses the frame time, since it runs in Update.
+            wheel.IntegralError += wheel.Ki * error * Time.deltaTime;
             // Clamping the integral to plus or minus MaxTorque limits windup.
             wheel.IntegralError = Mathf.Clamp(wheel.IntegralError, -1.0f * wheel.MaxTorque, wheel.MaxTorque); //Integral i-windup
             
-            wheel.DerivativeError = -1.0f * wheel.Kd * deltaError / Time.fixedDeltaTime;
+            wheel.DerivativeError = -1.0f * wheel.Kd * deltaError / Time.deltaTime;
             
             var motorTorque = wheel.ProportionalError + wheel.IntegralError + wheel.DerivativeError;
             motorTorque = Mathf.Clamp(motorTorque, -1.0f * wheel.MaxTorque, wheel.MaxTorque);
