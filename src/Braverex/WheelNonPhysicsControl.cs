@@ -25,9 +25,9 @@ namespace Braverex
         
         public void UpdateGroundPoint()
         {
-            // The ray has no length limit; if nothing is below, hit.transform is null and the next
-            // lines throw.
-            Physics.Raycast(WheelNollider.transform.position, -WheelNollider.transform.up, out var hit);
+            // The ray has no length limit; if nothing is below, the last ground contact is kept.
+            if (!Physics.Raycast(WheelNollider.transform.position, -WheelNollider.transform.up, out var hit))
+                return;
             GroundHitpoint = hit.point;
             GroundNormal = hit.normal;
             GroundObject = hit.transform.gameObject;
