@@ -190,12 +190,12 @@ namespace Braverex
             float leftWheelRPM = this.RightWheel.CurrentRPM;
 
             // Calculating the difference of the speed of the wheels
-            float diferencialRPM = (rightWheelRPM - leftWheelRPM) / this.WheelDistance;
+            float diferencialRPM = (rightWheelRPM - leftWheelRPM);
 
             // Calculating the angular velocity in degrees per second
             float ultimateAngularSpeed = 2 * Mathf.PI * LeftWheel.WheelRadius * diferencialRPM / 60 / this.WheelDistance * 180 / Mathf.PI;
-            // Result in degrees per second. The difference is divided by WheelDistance twice, so
-            // the turn rate falls with the square of the wheel spacing.
+            // Result in degrees per second. The difference is divided by WheelDistance once, so
+            // the turn rate falls in inverse proportion to the wheel spacing.
             ultimateAngularSpeed = ultimateAngularSpeed * RealisticTurnFactor;
             this.OrbitAngularSpeed = ultimateAngularSpeed;
 

@@ -89,6 +89,16 @@ namespace Braverex.Tests
             Sim.RunFor(1f);
             float yaw = Sim.Robot().transform.eulerAngles.y;
             Assert.True(yaw > 5 && yaw < 180, "turned right to " + yaw);
+
+            // On a curve the robot keeps the mean of its wheel speeds, as far as straight on.
+            Vector3 start = Sim.Robot().transform.position;
+            client.Send("MOVE", new { lspeed = 50, rspeed = 50, time = 0.5 });
+            Sim.RunFor(1f);
+            Vector3 straight = Sim.Robot().transform.position;
+            client.Send("MOVE", new { lspeed = 60, rspeed = 40, time = 0.5 });
+            Sim.RunFor(1f);
+            float ahead = Vector3.Distance(start, straight);
+            Assert.InRange(Vector3.Distance(straight, Sim.Robot().transform.position), 0.8f * ahead, 1.1f * ahead);
         }
 
         [Fact]
