@@ -74,6 +74,10 @@ namespace Selvador.SmartProceduralIndicators.SmartArrowUtilities
                     {
                         hits[0] = lineStartPoint + (vectorQuadratic * t2);
                     }
+                    else
+                    {
+                        return null;
+                    }
 
                     return hits;
                 }
