@@ -93,7 +93,7 @@ public class VehicleController : MonoBehaviour
         // 3.14 units per second.
         float angularSpeed = leftWheelSpeed * 2 * Mathf.PI / 60;
         float linearSpeed = wheelRadius * angularSpeed;
-        transform.Translate(transform.forward * linearSpeed * Time.deltaTime);
+        transform.Translate(transform.forward * linearSpeed * Time.deltaTime, Space.World);
     }
 
     void RotateVehicle()
@@ -101,7 +101,7 @@ public class VehicleController : MonoBehaviour
         Vector3 orbitPoint = CalculateOrbitPoint();
         float wheelDistance =
             Vector3.Distance(LeftWheel.transform.position, RightWheel.transform.position);
-        float angularSpeed = (leftWheelSpeed - rightWheelSpeed) / wheelDistance;
+        float angularSpeed = leftWheelSpeed - rightWheelSpeed;
         // The result is in degrees per second, because RotateAround takes degrees.
         float degreesPerSecond = (2 * Mathf.PI * wheelRadius * angularSpeed) / 60 / wheelDistance *
                                  180 / Mathf.PI;
