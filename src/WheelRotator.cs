@@ -99,7 +99,7 @@ public class WheelRotator : MonoBehaviour
             // A dead zone of 0 and a multiplier of 1 mean any nonzero PW moves the body.
             float linearSpeedRPM = CalculateRPMFromPW(LeftWheelPW, 0, 1);
             LinearSpeed = CalculateSpeedFromRPM(linearSpeedRPM, WheelRadius);
-            transform.Translate(transform.forward * LinearSpeed * Time.deltaTime);
+            transform.Translate(transform.forward * LinearSpeed * Time.deltaTime, Space.World);
         }
 
         // The visuals copy the wheel poses after movement, so they show this frame's final
@@ -156,7 +156,7 @@ public class WheelRotator : MonoBehaviour
 
         // Wheel RPM values feed straight into this expression; the result is converted to degrees
         // per second on the return line for RotateAround.
-        float angularSpeed_rad_per_sec = (leftWheelRPM - rightWheelRPM) / WheelDistance;
+        float angularSpeed_rad_per_sec = (leftWheelRPM - rightWheelRPM);
 
         return (2 * Mathf.PI * WheelRadius * angularSpeed_rad_per_sec) / 60 / WheelDistance * 180 / Mathf.PI;
     }
