@@ -1,215 +1,212 @@
-using Braverex.Modules;
-using Braverex.Modules.Commands;
+using System;
 using System.Collections.Generic;
-using System.Globalization;
+using System.Linq;
+using Braverex.Manager;
+using Braverex.Modules.Commands;
+using Braverex.Simulator.Scenes.Objects;
+using Unity.VisualScripting;
 using UnityEngine;
+using Debug = UnityEngine.Debug;
 
-namespace Braverex.Modules
-{
-    public abstract class AObjectDetectionModule : ASensingModule, IObjectDetectionModule
-    {
-        /// <summary>
-        /// Notification periods in the base class's time unit, selected by the remote-control
-        /// frequency mode. MAX and unknown modes use the shortest period.
-        /// </summary>
-        private static long _SLOW_REMOTE_NOTIFICATION_PERIOD = 1000;
-        private static long _MID_REMOTE_NOTIFICATION_PERIOD = 500;
-        private static long _FAST_REMOTE_NOTIFICATION_PERIOD = 250;
-        private static long _MAX_REMOTE_NOTIFICATION_PERIOD = 50;
+namespace Braverex.Modules {
+    /// <summary>
+    /// Reports scene objects that pass a frustum test, a raycast visibility test, distance, angle
+    /// and size limits. Each call rebuilds the detection list from scratch.
+    /// </summary>
+    public class ObjectDetectionModule : AObjectDetectionModule {
+        private string _TAG = nameof(ObjectDetectionModule);
 
-        private HashSet<IDetectedObjectListener> _listeners = new HashSet<IDetectedObjectListener>();
+        public LayerMask IgnoredLayers;
+        public Camera SmartphoneCamera;
 
-        protected IRemoteControlModule rcModule;
-        private string _ATAG;
+        private int _lostThreshold = 5;
+        private int _lastDetectedCount = 0;
 
-        protected Braverex.Manager.BraverexManager m;
+        public List<DetectedObject> DetectedObjects = new List<DetectedObject>();
+        public float MaxDetectionDistance = 150f;
+        public float DistanceMetricFactor = 10;
 
-        /// <summary>
-        /// rcModule is still null at construction time, so this call returns early and the period
-        /// stays at MAX until the first notification.
-        /// </summary>
-        public AObjectDetectionModule() : base(_MAX_REMOTE_NOTIFICATION_PERIOD)
-        {
-            this.UpdateNotificationPeriod();
+        public List<GameObject> SceneDetectableObjects = new List<GameObject>();
+
+        public bool RecognitionEnabled = false;
+        public bool FlipPhoneCamera = false;
+
+        private Plane[] _planes;
+        private Plane _farPlane;
+
+        
+        public override void Startup(BraverexManager manager) {
+            m = manager;
+            rcModule = (IRemoteControlModule) m.GetModuleInstance(typeof(IRemoteControlModule));
+
+            MaxDetectionDistance = 150f;
+
+            RecognitionEnabled = false;
         }
 
-        private void UpdateNotificationPeriod()
-        {
-            if (this.rcModule == null) return;
-            switch (this.rcModule.GetFrequencyMode())
-            {
-                case FrequencyMode.LOW:
-                    this.RemoteNotificationPeriod = AObjectDetectionModule._SLOW_REMOTE_NOTIFICATION_PERIOD;
-                    return;
-                case FrequencyMode.NORMAL:
-                    this.RemoteNotificationPeriod = AObjectDetectionModule._MID_REMOTE_NOTIFICATION_PERIOD;
-                    return;
-                case FrequencyMode.HIGH:
-                    this.RemoteNotificationPeriod = AObjectDetectionModule._FAST_REMOTE_NOTIFICATION_PERIOD;
-                    return;
-                case FrequencyMode.MAX:
-                    this.RemoteNotificationPeriod = AObjectDetectionModule._MAX_REMOTE_NOTIFICATION_PERIOD;
-                    return;
-                default:
-                    this.RemoteNotificationPeriod = AObjectDetectionModule._MAX_REMOTE_NOTIFICATION_PERIOD;
-                    return;
-            }
-        }
         /// <summary>
-        /// Listeners get every object on each call. The remote channel gets them only when
-        /// CanNotify allows it, and then one status per object.
+        /// Each object in SceneDetectableObjects must carry a DetectableObject component and have a
+        /// collider on itself or a child, or this throws.
         /// </summary>
-        protected void NotifyObjectsDetected(List<DetectedObject> detectedObjects, string frame_id)
-        {
-            UpdateNotificationPeriod();
-            foreach (IDetectedObjectListener listener in _listeners)
-            {
-                foreach (DetectedObject obj in detectedObjects)
-                {
-                    listener.OnObjectDetected(obj);
+        public void UpdateDetection() {
+            DetectedObjects = new List<DetectedObject>();
+
+            // Frustum planes are recomputed on every call so they follow the camera's current
+            // pose.
+            _planes = GeometryUtility.CalculateFrustumPlanes(SmartphoneCamera);
+
+            foreach (var detectableObject in SceneDetectableObjects) {
+                DetectedObject detection = null;
+                var shouldAdd = false;
+
+                var doOther = detectableObject.GetComponent<DetectableObject>();
+
+                Collider doCollider;
+                if (doOther.DetectableCollider == null) {
+                    doCollider = detectableObject.GetComponentInChildren<Collider>();
+                } else {
+                    doCollider = doOther.DetectableCollider;
                 }
+                
+                if (GeometryUtility.TestPlanesAABB(_planes, doCollider.bounds)) {
+                    var pointsToCheck = new List<Tuple<Vector3, bool>>();
+                    // Index 0 is the bounds centre and is the only ray that sets minDistance; the
+                    // rays that follow only count toward visiblePercent.
+                    pointsToCheck.Add(Tuple.Create(doCollider.bounds.center - SmartphoneCamera.transform.position, false));
+                
+                    // 8 corners raycasts rays
+                    pointsToCheck.Add(Tuple.Create(doCollider.bounds.center - doCollider.bounds.extents / 2 - SmartphoneCamera.transform.position, false));
+                    pointsToCheck.Add(Tuple.Create(doCollider.bounds.center + doCollider.bounds.extents / 2 - SmartphoneCamera.transform.position, false));
+                    pointsToCheck.Add(Tuple.Create(new Vector3(doCollider.bounds.center.x + (doCollider.bounds.extents.x / 2), doCollider.bounds.center.y + (doCollider.bounds.extents.y / 2), doCollider.bounds.center.z - (doCollider.bounds.extents.z / 2)) - SmartphoneCamera.transform.position, false));
+                    pointsToCheck.Add(Tuple.Create(new Vector3(doCollider.bounds.center.x + (doCollider.bounds.extents.x / 2), doCollider.bounds.center.y - (doCollider.bounds.extents.y / 2), doCollider.bounds.center.z + (doCollider.bounds.extents.z / 2)) - SmartphoneCamera.transform.position, false));
+                    pointsToCheck.Add(Tuple.Create(new Vector3(doCollider.bounds.center.x + (doCollider.bounds.extents.x / 2), doCollider.bounds.center.y - (doCollider.bounds.extents.y / 2), doCollider.bounds.center.z - (doCollider.bounds.extents.z / 2)) - SmartphoneCamera.transform.position, false));
+                    pointsToCheck.Add(Tuple.Create(new Vector3(doCollider.bounds.center.x - (doCollider.bounds.extents.x / 2), doCollider.bounds.center.y + (doCollider.bounds.extents.y / 2), doCollider.bounds.center.z + (doCollider.bounds.extents.z / 2)) - SmartphoneCamera.transform.position, false));
+                    pointsToCheck.Add(Tuple.Create(new Vector3(doCollider.bounds.center.x - (doCollider.bounds.extents.x / 2), doCollider.bounds.center.y + (doCollider.bounds.extents.y / 2), doCollider.bounds.center.z - (doCollider.bounds.extents.z / 2)) - SmartphoneCamera.transform.position, false));
+                    pointsToCheck.Add(Tuple.Create(new Vector3(doCollider.bounds.center.x - (doCollider.bounds.extents.x / 2), doCollider.bounds.center.y - (doCollider.bounds.extents.y / 2), doCollider.bounds.center.z + (doCollider.bounds.extents.z / 2)) - SmartphoneCamera.transform.position, false));
 
-            }
-            if (detectedObjects.Count > 0)
-            {
-                if (this.rcModule != null && this.CanNotify())
-                {
-                    foreach (DetectedObject obj in detectedObjects)
-                    {
-                        Status dectectionStatus = new Status("DETECTED_OBJECT");
-                        dectectionStatus.PutContents("id", obj.ObjectInfo.gameObject.name ?? "");
-                        dectectionStatus.PutContents("label", obj.ObjectInfo.Name ?? "");
-                        // Positions and sizes are formatted with the current culture, while
-                        // confidence uses the invariant culture.
-                        dectectionStatus.PutContents("posx", (obj.Position.x).ToString() ?? "");
-                        dectectionStatus.PutContents("posy", (obj.Position.y).ToString() ?? "");
-                        dectectionStatus.PutContents("width", (obj.Size.x).ToString() ?? "");
-                        dectectionStatus.PutContents("height", (obj.Size.y).ToString() ?? "");
-                        dectectionStatus.PutContents("confidence", ((float)obj.Confidence).ToString(CultureInfo.InvariantCulture));
-                        dectectionStatus.PutContents("timestamp", ((string)frame_id));
+                    // Stays at -1 when the centre ray misses or hits something else, and the
+                    // minDistance >= 0 check below then rejects the object.
+                    var minDistance = -1f;
+                    for (int i = 0; i < pointsToCheck.Count; i++) {
+                        RaycastHit hit = new RaycastHit();
 
-
-                        this.rcModule.PostStatus(dectectionStatus);
+                        var currPoint = pointsToCheck[i].Item1;
+                        
+                        // Directions are offsets from the camera, not target points, so a ray can
+                        // run past its sample point and hit the object behind it.
+                        if (Physics.Raycast(SmartphoneCamera.transform.position, currPoint, out hit, SmartphoneCamera.farClipPlane, ~IgnoredLayers)) {
+                            // A hit on the root object or any of its children counts as visible.
+                            if (hit.transform.IsChildOf(detectableObject.transform)) {
+                                pointsToCheck[i] = Tuple.Create(currPoint, true);
+                                
+                                if (i==0)
+                                    minDistance = (hit.distance) * DistanceMetricFactor;
+                               
+                            }
+                        }
                     }
 
-                    this.UpdateLastNotificationTime();
+                    var raycastHitCounter = pointsToCheck.Count(d => d.Item2);
+                    float visiblePercent = (float) raycastHitCounter / pointsToCheck.Count;
+
+                    // Euler differences can be negative; for example, 10 - 350 = -340 becomes 20
+                    // after adding 360.
+                    var angleDifference = SmartphoneCamera.transform.rotation.eulerAngles - detectableObject.transform.rotation.eulerAngles;
+                    // Fix negative angles
+                    if (angleDifference.x < 0) angleDifference.x += 360;
+                    if (angleDifference.y < 0) angleDifference.y += 360;
+                    if (angleDifference.z < 0) angleDifference.z += 360;
+                    // Wrap the angles into the 0-180 range
+                    angleDifference.x = Mathf.RoundToInt(angleDifference.x) % 180;
+                    angleDifference.y = Mathf.RoundToInt(angleDifference.y) % 180;
+                    angleDifference.z = Mathf.RoundToInt(angleDifference.z) % 180;
+
+                    // bounds.min and bounds.max are opposite box corners. Their viewport order can
+                    // flip with the view, which is why the extents below take Math.Abs.
+                    var topLeftCorner = SmartphoneCamera.WorldToViewportPoint(doCollider.bounds.min);
+                    var bottomRightCorner = SmartphoneCamera.WorldToViewportPoint(doCollider.bounds.max);
+                    var midPoint = SmartphoneCamera.WorldToViewportPoint(doCollider.bounds.center);
+                    // Viewport y grows upward, so it is inverted to give pixel rows counted from
+                    // the top. Clamping pins off-screen centres to the image edge.
+                    var position = new Vector2Int(
+                        Mathf.RoundToInt(Mathf.Clamp(midPoint.x, 0f, 1f) * SmartphoneCamera.pixelWidth),
+                        Mathf.RoundToInt((1f - Mathf.Clamp(midPoint.y, 0f, 1f)) * SmartphoneCamera.pixelHeight));
+
+                    if (FlipPhoneCamera) {
+                        position.x = SmartphoneCamera.pixelWidth - position.x;
+                    }
+
+                    // Based on the box formed with the corners
+                    var absolutSize = Math.Abs(Mathf.RoundToInt((Mathf.Clamp(bottomRightCorner.y, 0f, 1f) - Mathf.Clamp(topLeftCorner.y, 0f, 1f)) * SmartphoneCamera.pixelHeight));
+                    var width = Math.Abs(Mathf.RoundToInt((Mathf.Clamp(bottomRightCorner.x, 0f, 1f) - Mathf.Clamp(topLeftCorner.x, 0f, 1f)) * SmartphoneCamera.pixelWidth));
+
+
+                    // visiblePercent is at most 1, so Max(1f, visiblePercent) is always 1 and size
+                    // is just height times width, each at least 1. For example, 40 by 30 pixels
+                    // gives 1200.
+                    var size = Mathf.RoundToInt(Math.Max(1, absolutSize) * Math.Max(1, width) * Mathf.Max(1f, visiblePercent));
+
+                    // Linear interpolation from the minConfidence to maxConfidence from the distance
+                    var confidence = Mathf.Lerp(
+                        doOther.minConfidence, 
+                        doOther.maxConfidence, 
+                        1f - ((minDistance / MaxDetectionDistance) * 1f));
+                    
+                    // Actually create the detection object
+                    detection = new DetectedObject(doOther, position, new Vector2Int(width, absolutSize), Mathf.RoundToInt(minDistance), confidence);
+
+                    // All limits are inclusive, and the detection object is built before this test
+                    // even when the object gets rejected.
+                    if (visiblePercent >= doOther.MinVisiblePercent &&
+                        minDistance >= 0 && minDistance <= doOther.MaxDistance && minDistance <= MaxDetectionDistance &&
+                        angleDifference.x >= doOther.MinDetectionRotation.x && angleDifference.x <= doOther.MaxDetectionRotation.x &&
+                        angleDifference.y >= doOther.MinDetectionRotation.y && angleDifference.y <= doOther.MaxDetectionRotation.y &&
+                        angleDifference.z >= doOther.MinDetectionRotation.z && angleDifference.z <= doOther.MaxDetectionRotation.z &&
+                        size >= doOther.MinSize) {
+                        shouldAdd = true;
+                        Debug.DrawRay(SmartphoneCamera.transform.position, pointsToCheck[0].Item1, Color.red);
+                    }
+                }
+
+                if (shouldAdd) {
+                    DetectedObjects.Add(detection);
                 }
             }
-            else if (this.rcModule != null)
-            {
-
-                Status dectectionStatus = new Status("DETECTED_OBJECT");
-                dectectionStatus.PutContents("id", "");
-                dectectionStatus.PutContents("label", "");
-                dectectionStatus.PutContents("posx", "0");
-                dectectionStatus.PutContents("posy", "0");
-                dectectionStatus.PutContents("width", "0");
-                dectectionStatus.PutContents("height", "0");
-                dectectionStatus.PutContents("confidence", ((float)0).ToString(CultureInfo.InvariantCulture));
-                dectectionStatus.PutContents("timestamp", ((string)frame_id));
-
-                this.rcModule.PostStatus(dectectionStatus);
-
-                this.UpdateLastNotificationTime();
+            
+            // Listeners hear every non-empty frame. Timestamps are milliseconds from
+            // DateTime.Now.Ticks, which are 100 ns each.
+            if (DetectedObjects.Count > 0) {
+                var curTimeStamp = DateTime.Now.Ticks / 10000;
+                NotifyObjectsDetected(DetectedObjects, curTimeStamp.ToString());
             }
+
+            // An empty list is sent once, on the frame where detections drop to zero, so that
+            // listeners can clear their state.
+            if (_lastDetectedCount > 0 && DetectedObjects.Count == 0) {
+                var curTimeStamp = DateTime.Now.Ticks / 10000;
+                NotifyObjectsDetected(DetectedObjects, curTimeStamp.ToString());
+            }
+
+            _lastDetectedCount = DetectedObjects.Count;
+        }
+        
+        public override string GetModuleInfo() {
+            return "Object Detection Module";
         }
 
-        public void Suscribe(IDetectedObjectListener listener)
-        {
-            this.m.Log(_ATAG, "Suscribed:" + listener.ToString());
-            this._listeners.Add(listener);
+        public override string GetModuleVersion() {
+            return "v1";
         }
 
-        public void Unsuscribe(IDetectedObjectListener listener)
-        {
-            this._listeners.Remove(listener);
-        }
-
-        public abstract string GetModuleInfo();
-        public abstract string GetModuleVersion();
-        public abstract void SetLostThreshold(int threshold);
-        public abstract void Shutdown();
-        public abstract void Startup(Braverex.Manager.BraverexManager manager);
-    }
-
-
-    [System.Serializable]
-    public class DetectedObject
-    {
-        public DetectableObject ObjectInfo;
-        public Vector2Int Position;
-        public Vector2Int Size;
-        public int Distance;
-        public float Confidence;
-
-        public DetectedObject()
-        {
-            this.ObjectInfo = null;
-            this.Position = new Vector2Int(0, 0);
-            this.Size = new Vector2Int(0, 0);
-            this.Distance = 0;
-            this.Confidence = 0.0f;
-        }
-
-        public DetectedObject(DetectableObject objectInfo, Vector2Int position, Vector2Int size, int distance, float confidence)
-        {
-            this.ObjectInfo = objectInfo;
-            this.Position = position;
-            this.Size = size;
-            this.Distance = distance;
-            this.Confidence = confidence;
-        }
 
         /// <summary>
-        /// Two objects are equal when their game objects share a name; both ObjectInfo fields must
-        /// be non-null. GetHashCode stays reference-based, so equal objects can hash differently in
-        /// hashed collections.
+        /// Only stored here; UpdateDetection does not read it.
         /// </summary>
-        public override bool Equals(System.Object obj)
-        {
-            //Check for null and compare run-time types.
-            if ((obj == null) || !this.GetType().Equals(obj.GetType()))
-            {
-                return false;
-            }
-            else
-            {
-                if (((DetectedObject)obj).ObjectInfo.gameObject.name == this.ObjectInfo.gameObject.name)
-                {
-                    return true;
-                }
-            }
-            return base.Equals(obj);
+        public override void SetLostThreshold(int threshold) {
+            _lostThreshold = threshold;
         }
 
-        public override int GetHashCode()
-        {
-            return base.GetHashCode();
+        public override void Shutdown() {
         }
-    }
-
-    /// <summary>
-    /// Per-object detection settings set in the inspector. Percent and confidence values lie
-    /// between 0 and 1.
-    /// </summary>
-    public class DetectableObject : MonoBehaviour
-    {
-        public string Name;
-
-        public Vector3 MinDetectionRotation;
-        public Vector3 MaxDetectionRotation;
-
-        public Collider DetectableCollider;
-
-        [Range(0f, 1f)]
-        public float MinVisiblePercent;
-
-        public int MinSize;
-        public int MaxDistance;
-
-        [Range(0f, 1f)]
-        public float minConfidence;
-        [Range(0f, 1f)]
-        public float maxConfidence;
     }
 }
