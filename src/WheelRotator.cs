@@ -131,14 +131,14 @@ public class WheelRotator : MonoBehaviour
 
     public static float CalculateRPMFromPW(float braverexPW, float pwDeadZone, float rpmMultiplier)
     {
-        float wheelRevPerSec = 0;
+        float radPerSec = 0;
         // Any PW whose magnitude is at or below pwDeadZone gives 0 RPM.
         if (braverexPW != 0 && Math.Abs(braverexPW) > pwDeadZone)
         {
-            if (braverexPW > 0) { wheelRevPerSec = braverexPW * 0.112199739f * rpmMultiplier; }//this multiplier is for making the movement faster or slower
-            else { wheelRevPerSec = braverexPW * 0.112199739f * rpmMultiplier; }
+            if (braverexPW > 0) { radPerSec = braverexPW * 0.112199739f * rpmMultiplier; }//this multiplier is for making the movement faster or slower
+            else { radPerSec = braverexPW * 0.112199739f * rpmMultiplier; }
         }
-        float braverexRPM = 9.549296f * wheelRevPerSec; //convert radians per second to revolutions per minute
+        float braverexRPM = 9.549296f * radPerSec; //convert radians per second to revolutions per minute
         return braverexRPM;
     }
 
@@ -156,8 +156,8 @@ public class WheelRotator : MonoBehaviour
 
         // Wheel RPM values feed straight into this expression; the result is converted to degrees
         // per second on the return line for RotateAround.
-        float angularSpeed_rad_per_sec = (leftWheelRPM - rightWheelRPM);
+        float rpmDifference = (leftWheelRPM - rightWheelRPM);
 
-        return (2 * Mathf.PI * WheelRadius * angularSpeed_rad_per_sec) / 60 / WheelDistance * 180 / Mathf.PI;
+        return (2 * Mathf.PI * WheelRadius * rpmDifference) / 60 / WheelDistance * 180 / Mathf.PI;
     }
 }

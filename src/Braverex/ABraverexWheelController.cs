@@ -54,23 +54,23 @@ namespace Braverex
         */
         public static float CalculatePWFromRPM(float braverexRPM, float rpmDeadZone, float rpmMultiplier)
         {
-            // Example with multiplier 1: 60 RPM gives roadSpeed 6.2832. Dividing by π gives 2, and
+            // Example with multiplier 1: 60 RPM gives angularSpeed 6.2832. Dividing by π gives 2, and
             // multiplying by 28 gives 56 PW. The result is always rounded to a whole number.
-            float roadSpeed = 0.10471976f * braverexRPM;
-            int rotationalSpeed = 0;
+            float angularSpeed = 0.10471976f * braverexRPM;
+            int braverexPW = 0;
             // An RPM whose magnitude is at or under the dead zone gives 0 PW.
             if (braverexRPM != 0f && Math.Abs(braverexRPM) > rpmDeadZone)
             {
-                if (roadSpeed > 0)
+                if (angularSpeed > 0)
                 {
-                    rotationalSpeed = Mathf.RoundToInt(28 * (roadSpeed / 3.1415927f) / rpmMultiplier);
+                    braverexPW = Mathf.RoundToInt(28 * (angularSpeed / Mathf.PI) / rpmMultiplier);
                 }
                 else
                 {
-                    rotationalSpeed = Mathf.RoundToInt(28 * (roadSpeed / 3.1415927f) / rpmMultiplier);
+                    braverexPW = Mathf.RoundToInt(28 * (angularSpeed / Mathf.PI) / rpmMultiplier);
                 }
             }
-            return rotationalSpeed;
+            return braverexPW;
         }
 
         /**
@@ -78,15 +78,15 @@ namespace Braverex
         */
         public static float CalculateRPMFromPW(int braverexPW, float pwDeadZone, float rpmMultiplier)
         {
-            float roadSpeed = 0f;
+            float angularSpeed = 0f;
             if (braverexPW != 0 && Math.Abs(braverexPW) > pwDeadZone)
             {
-                // This reverses CalculatePWFromRPM: 56 PW with multiplier 1 gives roadSpeed
+                // This reverses CalculatePWFromRPM: 56 PW with multiplier 1 gives angularSpeed
                 // 6.2832, which is 60 RPM. A PW whose magnitude is at or under the dead zone gives
                 // 0 RPM.
-                roadSpeed = braverexPW * 0.11219974f * rpmMultiplier;
+                angularSpeed = braverexPW * 0.11219974f * rpmMultiplier;
             }
-            float braverexRPM = 9.549296f * roadSpeed;
+            float braverexRPM = 9.549296f * angularSpeed;
             return braverexRPM;
         }
     }

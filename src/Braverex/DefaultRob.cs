@@ -389,13 +389,13 @@ namespace Braverex
         public async void MoveMT(int angVelR, int angleR, int angVelL, int angleL)
         {
             // Clamped to [-100, 100]: 150 becomes 100, and -130 becomes -100.
-            int angVelLAux = Math.Max(MIN_ANG_VEL, angVelR);
-            angVelLAux = Math.Min(MAX_ANG_VEL, angVelLAux);
-            int angVelRAux = Math.Max(MIN_ANG_VEL, angVelL);
+            int angVelRAux = Math.Max(MIN_ANG_VEL, angVelR);
             angVelRAux = Math.Min(MAX_ANG_VEL, angVelRAux);
+            int angVelLAux = Math.Max(MIN_ANG_VEL, angVelL);
+            angVelLAux = Math.Min(MAX_ANG_VEL, angVelLAux);
             _moveGeneration++;
-            UpdateBothWheelsStatus(angVelLAux, angVelRAux);
-            wheels.SetWheelsPW(angVelLAux, angVelRAux);
+            UpdateBothWheelsStatus(angVelRAux, angVelLAux);
+            wheels.SetWheelsPW(angVelRAux, angVelLAux);
             await AngleStopMotors(angVelR == 0 ? 0 : angleR, angVelL == 0 ? 0 : angleL);
         }
 
@@ -407,10 +407,10 @@ namespace Braverex
         /// </summary>
         public async void MoveMT(int angVelR, int angVelL, long time)
         {
-            int angVelLAux = Math.Max(MIN_ANG_VEL, angVelR);
-            angVelLAux = Math.Min(MAX_ANG_VEL, angVelLAux);
-            int angVelRAux = Math.Max(MIN_ANG_VEL, angVelL);
+            int angVelRAux = Math.Max(MIN_ANG_VEL, angVelR);
             angVelRAux = Math.Min(MAX_ANG_VEL, angVelRAux);
+            int angVelLAux = Math.Max(MIN_ANG_VEL, angVelL);
+            angVelLAux = Math.Min(MAX_ANG_VEL, angVelLAux);
 
             long delayMs = time;
 
@@ -421,9 +421,9 @@ namespace Braverex
                 delayMs = 0;
             }
             _moveGeneration++;
-            UpdateBothWheelsStatus(angVelLAux, angVelRAux);
+            UpdateBothWheelsStatus(angVelRAux, angVelLAux);
 
-            wheels.SetWheelsPW( angVelLAux, angVelRAux);
+            wheels.SetWheelsPW( angVelRAux, angVelLAux);
             await DelayedStopMotors(Mathf.RoundToInt(delayMs));
         }
 

@@ -61,10 +61,10 @@ namespace Braverex
                 listener.OnFallsStatus(fall);
         }
 
-        public void FireStatusWallConnection(WallConnectionStatus battery)
+        public void FireStatusWallConnection(WallConnectionStatus wallConnectionStatus)
         {
             foreach (IRobStatusListener listener in _robStatusListeners)
-                listener.OnWallConnectionStatus(battery);
+                listener.OnWallConnectionStatus(wallConnectionStatus);
         }
 
         public void FireStatusBattery(BatteryStatus battery)

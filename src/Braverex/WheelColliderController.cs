@@ -274,16 +274,16 @@ namespace Braverex
 
             // Rotation checker
             
-            var degreesPerSecond = 0f;
+            var rotationsPerSecond = 0f;
             // Speeds within RPMDeadzone count as zero so the encoder does not creep while idle.
             if (wheel.WheelController.rpm != 0 && Mathf.Abs(wheel.WheelController.rpm) > RPMDeadzone)
             {
             	// This is revolutions per second despite the name; multiplying by 360 below turns
             	// the total into degrees.
-            	degreesPerSecond = wheel.WheelController.rpm / 60f;
+            	rotationsPerSecond = wheel.WheelController.rpm / 60f;
             }
 
-            wheel.TotalRotations += degreesPerSecond * Time.deltaTime;
+            wheel.TotalRotations += rotationsPerSecond * Time.deltaTime;
             wheel.CurrentRotationDegrees = wheel.TotalRotations * 360.0f;
         }
         // END DATA

@@ -83,17 +83,17 @@ namespace Braverex
             {
                 this.LeftWheel.UpdateGroundPoint();
                 this.RightWheel.UpdateGroundPoint();
-                RaycastHit GroundHitPoint;
-                Physics.Raycast(this.BodySliderObject.transform.position, -this.BodySliderObject.transform.up, out GroundHitPoint);
-                Vector3 GroundHit = GroundHitPoint.point;
-                Vector3 GroundNormal = GroundHitPoint.normal;
+                RaycastHit GroundHit;
+                Physics.Raycast(this.BodySliderObject.transform.position, -this.BodySliderObject.transform.up, out GroundHit);
+                Vector3 GroundHitPoint = GroundHit.point;
+                Vector3 GroundNormal = GroundHit.normal;
                 
                 // Averages the normals under both wheels and the slider; the 90 degree X
                 // correction then turns the LookRotation forward axis into the body's up axis.
                 Vector3 LerpedNormals = (this.LeftWheel.GroundNormal + this.RightWheel.GroundNormal + GroundNormal).normalized;
                 // Body height follows the mean of three ground points; a raycast that misses
                 // leaves its point at zero and pulls the mean down.
-                float MiddleHight = (this.LeftWheel.GroundHitpoint.y + this.RightWheel.GroundHitpoint.y + GroundHit.y) / 3.0f;
+                float MiddleHight = (this.LeftWheel.GroundHitpoint.y + this.RightWheel.GroundHitpoint.y + GroundHitPoint.y) / 3.0f;
                 Quaternion UpToNormalRotation = Quaternion.LookRotation(LerpedNormals, - transform.forward);
                 Quaternion AdditionalCorrection = Quaternion.Euler(90, 0, 0);
                 Quaternion FinalRotation = UpToNormalRotation * AdditionalCorrection;
@@ -179,18 +179,17 @@ namespace Braverex
         {
             // Converts RPM to rad/s (RPM * 2π / 60) and multiplies by the radius. For 60 RPM and
             // radius 0.5 that gives about 3.14 units per second.
-            float rotationsPerSecond = braverexRPM * 2 * Mathf.PI / 60.0f;
-            return wheelRadius * rotationsPerSecond;
+            float angularSpeed = braverexRPM * 2 * Mathf.PI / 60.0f;
+            return wheelRadius * angularSpeed;
         }
         public void UpdateOrbitAngularSpeed()
         {
-            // The local names are crossed, left into "right" and right into "left"; the sign of
-            // the result depends on this order.
-            float rightWheelRPM = this.LeftWheel.CurrentRPM;
-            float leftWheelRPM = this.RightWheel.CurrentRPM;
+            float leftWheelRPM = this.LeftWheel.CurrentRPM;
+            float rightWheelRPM = this.RightWheel.CurrentRPM;
 
-            // Calculating the difference of the speed of the wheels
-            float diferencialRPM = (rightWheelRPM - leftWheelRPM);
+            // Calculating the difference of the speed of the wheels; the sign of the result
+            // depends on this order.
+            float diferencialRPM = (leftWheelRPM - rightWheelRPM);
 
             // Calculating the angular velocity in degrees per second
             float ultimateAngularSpeed = 2 * Mathf.PI * LeftWheel.WheelRadius * diferencialRPM / 60 / this.WheelDistance * 180 / Mathf.PI;

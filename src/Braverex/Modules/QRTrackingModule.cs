@@ -329,9 +329,9 @@ public class QRTrackingModule : AQRTrackingModule
 
             // Ticks are 100 ns units, so dividing by 10000 gives milliseconds of local time, used
             // as the frame timestamp.
-            var cSeconds = DateTime.Now.Ticks / 10000;
+            var timestampMs = DateTime.Now.Ticks / 10000;
 
-            NotifyQR(CurrentQr, cSeconds.ToString());
+            NotifyQR(CurrentQr, timestampMs.ToString());
 
             // A fresh copy is stored so later edits to CurrentQr do not alter the remembered
             // previous code.

@@ -223,9 +223,9 @@ namespace Braverex.Modules
         /**
      * @brief Register a command interpreter.
      */
-        public void RegisterCommand(string commandName, ExecuteCommand module)
+        public void RegisterCommand(string commandName, ExecuteCommand commandExecution)
         {
-            _commandsExecutors.Add(commandName, module);
+            _commandsExecutors.Add(commandName, commandExecution);
         }
 
         //Helper

@@ -35,15 +35,13 @@ namespace Braverex.Simulator.Scenes
                 float t = Random.value;
                 float v = Mathf.Lerp(0.0f, 0.5f, t);
 
-                // The names are swapped (zSize holds the x extent), but each one is used with the
-                // matching axis.
-                float zSize = max.x - min.x;
-                float xSize = max.z - min.z;
+                float xSize = max.x - min.x;
+                float zSize = max.z - min.z;
 
-                Vector2 zRange = new Vector2(v * xSize, (1 - v) * xSize);
+                Vector2 zRange = new Vector2(v * zSize, (1 - v) * zSize);
 
                 Vector3 newPosition = new Vector3(
-                    min.x + t * zSize,
+                    min.x + t * xSize,
                     objectPosition.y,
                     min.z + Random.Range(zRange.x, zRange.y)
                 );
