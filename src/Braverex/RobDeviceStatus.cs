@@ -33,10 +33,10 @@ namespace Braverex
 
         public override int GetHashCode()
         {
-            int prime = 5;
+            int hash = 5;
             // Gives 97*5 = 485 plus the id's hash. Equal ids give equal hashes.
-            prime = 97 * prime + this._id.GetHashCode();
-            return prime;
+            hash = 97 * hash + this._id.GetHashCode();
+            return hash;
         }
 
         public override bool Equals(object obj)

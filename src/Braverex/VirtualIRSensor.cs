@@ -42,19 +42,19 @@ namespace Braverex
 			} while (s >= 1.0f);
 			// Marsaglia polar method: rejecting points outside the unit circle gives a standard
 			// normal sample.
-			float std = u * Mathf.Sqrt(-2.0f * Mathf.Log(s) / s);
+			float standardNormal = u * Mathf.Sqrt(-2.0f * Mathf.Log(s) / s);
 			var mean = (minValue + maxValue) / 2.0f;
 			// Sigma is a third of the half-width, so the range spans about plus or minus three
 			// sigma; for -1..1, sigma is about 0.33, and the clamp removes the rare outliers.
 			var sigma = (maxValue - mean) / 3.0f;
-			return Mathf.Clamp(std * sigma + mean, minValue, maxValue);
+			return Mathf.Clamp(standardNormal * sigma + mean, minValue, maxValue);
 		}
 		// END UTILS
 
 		// START DATA
-		public bool SensorHit(out RaycastHit raycastHit, Vector3 castAngle)
+		public bool SensorHit(out RaycastHit raycastHit, Vector3 castDirection)
 		{
-			return Physics.Raycast(transform.position, castAngle, out raycastHit, float.MaxValue, ~IgnoredLayers);
+			return Physics.Raycast(transform.position, castDirection, out raycastHit, float.MaxValue, ~IgnoredLayers);
 		}
 		
 		void Update()
@@ -91,7 +91,7 @@ namespace Braverex
 				yStepAngle = 0.0f;
 			}
 
-			Vector3 castAngle;
+			Vector3 castDirection;
 
 			int validHits = 0;
 			float sumDistances = 0;
@@ -100,9 +100,9 @@ namespace Braverex
 			{
 				for (int j = 0; j < Math.Max(1,YAxisResolution); j++)
 				{
-					castAngle = Quaternion.AngleAxis(xInitAngle / 2 - xStepAngle * i, transform.up) *
+					castDirection = Quaternion.AngleAxis(xInitAngle / 2 - xStepAngle * i, transform.up) *
 					            Quaternion.AngleAxis(yInitAngle / 2 - yStepAngle * j, transform.right) * transform.forward;
-					if (SensorHit(out hit, castAngle))
+					if (SensorHit(out hit, castDirection))
 					{
 						// Distances are scaled by 10 before averaging.
 						sumDistances += hit.distance * 10;
@@ -122,7 +122,7 @@ namespace Braverex
 						intensity += 0.1288 * Math.Pow(1.7976931348623158e+307, -1.7887);
 						if (DrawRays)
 						{
-							Debug.DrawRay(transform.position, castAngle * 1000, Color.white);
+							Debug.DrawRay(transform.position, castDirection * 1000, Color.white);
 						}
 					}
 				}

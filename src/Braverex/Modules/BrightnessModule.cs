@@ -42,15 +42,15 @@ namespace Braverex.Modules
 
     public void UpdateBrightness()
     {
-        float val2 = ReadBrightnessValue();
-        float lux = SensorValueToLux(val2);
+        float rawBrightness = ReadBrightnessValue();
+        float lux = SensorValueToLux(rawBrightness);
         
         // Only a changed lux value notifies (or one the period held back). The raw value is
         // recorded together with it so the two stay paired.
         if(lux != LastBrightnessValue){
             NotifyBrightness(lux, false);
             LastBrightnessValue = lux;
-            LastBrightnessRawValue = val2;
+            LastBrightnessRawValue = rawBrightness;
         }
         else if (RemoteBehind)
         {

@@ -201,17 +201,17 @@ namespace Braverex.Modules
                     byte[] timestamp = BitConverter.GetBytes(System.DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond);
                     Array.Reverse(timestamp);
 
-                    byte[] imgString = textureFrame.EncodeToJPG(StreamQuality);
+                    byte[] jpegBytes = textureFrame.EncodeToJPG(StreamQuality);
                     Destroy(textureFrame);
                     using (BinaryWriter writer = new BinaryWriter(buffer))
                     {
                         // Frame layout: 4-byte big-endian length of the rest, then JPEG bytes,
                         // frame id, sync id and timestamp in milliseconds (8 bytes each). A
                         // 10000-byte JPEG gives a length of 10024.
-                        byte[] bytes = BitConverter.GetBytes(imgString.Length + fId.Length + sId.Length + timestamp.Length);
+                        byte[] bytes = BitConverter.GetBytes(jpegBytes.Length + fId.Length + sId.Length + timestamp.Length);
                         Array.Reverse(bytes);
                         writer.Write(bytes);
-                        writer.Write(imgString);
+                        writer.Write(jpegBytes);
                         writer.Write(fId);
                         writer.Write(sId);
                         writer.Write(timestamp);

@@ -310,10 +310,10 @@ public class QRTrackingModule : AQRTrackingModule
 
             // Size is a pixel area from corner spans: corners 1 and 3 give the height, corners 1
             // and 2 the width, e.g. 80 by 60 gives 4800.
-            float valY = Mathf.Abs(CurrentQr.ResultPosition1.y - CurrentQr.ResultPosition3.y);
-            float valX = Mathf.Abs(CurrentQr.ResultPosition2.x - CurrentQr.ResultPosition1.x);
+            float height = Mathf.Abs(CurrentQr.ResultPosition1.y - CurrentQr.ResultPosition3.y);
+            float width = Mathf.Abs(CurrentQr.ResultPosition2.x - CurrentQr.ResultPosition1.x);
 
-            CurrentQr.Size = valY * valX;
+            CurrentQr.Size = height * width;
 
             // Appear and disappear fire only when the closest code changes; the previous one is
             // reported lost before the new one is announced.

@@ -100,11 +100,11 @@ namespace Braverex.Modules
 				await Task.Delay(Mathf.RoundToInt(50 / Time.timeScale));
 			}
 
-			Status status2 = new Status("UNLOCK-MOVE");
-			status2.PutContents("blockid", blockid.ToString());
+			Status status = new Status("UNLOCK-MOVE");
+			status.PutContents("blockid", blockid.ToString());
 
 			Debug.Log ("UNLOCKED DEGREE MOVEMENT!");
-			_rcmodule.PostStatus(status2);
+			_rcmodule.PostStatus(status);
 		}
 
 		async void WaitPanPosition(int blockid, int targetPos)

@@ -281,7 +281,7 @@ namespace Braverex.Modules
 			rcmodule.PostStatus(status);
 		}
 
-		public void SendObstaclesMessage(List<bool> irSensorStatus)
+		public void SendObstaclesMessage(List<bool> obstacles)
 		{
 			Status status = new Status("OBSTACLES");
 			int i = 0;
@@ -289,7 +289,7 @@ namespace Braverex.Modules
 			// IRSensorStatusId or indexing throws.
 			foreach (IRSensorStatus.IRSensorStatusId irid in Enum.GetValues(typeof (IRSensorStatus.IRSensorStatusId)))
 			{
-				status.PutContents(IrIndexToString(irid), irSensorStatus[i].ToString());
+				status.PutContents(IrIndexToString(irid), obstacles[i].ToString());
 				i += 1;
 			}
 			rcmodule.PostStatus(status);

@@ -168,19 +168,19 @@ namespace Braverex.Modules
                                                     out RaycastHit cornerHit, SmartphoneCamera.farClipPlane, ~IgnoredLayers))
                                             {
                                                 
-                                                GameObject point = null;
+                                                GameObject cornerObject = null;
                                                 var colliderRootReference = cornerHit.transform.GetComponentInChildren<ColliderRootReference>();
 
                                                 if (colliderRootReference != null)
                                                 {
-                                                    point = colliderRootReference.RootObject;
+                                                    cornerObject = colliderRootReference.RootObject;
                                                 }
                                                 else
                                                 {
-                                                    point = cornerHit.transform.gameObject;
+                                                    cornerObject = cornerHit.transform.gameObject;
                                                 }
 
-                                                if (point == tagRoot)
+                                                if (cornerObject == tagRoot)
                                                 {
                                                     centeredCorners[i] = true;
                                                     Debug.DrawRay(SmartphoneCamera.transform.position, cornerDir, Color.yellow);
@@ -213,14 +213,14 @@ namespace Braverex.Modules
             _lastTags = CurrentTags;
             
             CurrentTags = new List<TagData>();
-            foreach (var VTO in VisibleTagObjects)
+            foreach (var visibleTagObject in VisibleTagObjects)
             {
                 // Pixel coordinates with the origin at the top left, so viewport y is inverted: at
                 // pixelHeight 480, viewport y 0.25 gives 360. Off-screen points are clamped to the
                 // image edge.
                 var imageCorners = new List<Vector2> {Vector2.zero, Vector2.zero, Vector2.zero, Vector2.zero};
 
-                var tag = VTO.GetComponent<Tag>();
+                var tag = visibleTagObject.GetComponent<Tag>();
 
                 for (var cornerIdx = 0; cornerIdx < tag.GetWorldCorners().Count; cornerIdx++)
                 {

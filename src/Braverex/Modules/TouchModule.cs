@@ -153,7 +153,7 @@ namespace Braverex.Modules{
                         } else if (_touchDistance < SwipeThresh){
                             NotifyTouch(_clickDown.x, _clickDown.y); 
                         }else {
-                            TouchGestureDirection touchAngle = TouchGestureDirection.UP;
+                            TouchGestureDirection direction = TouchGestureDirection.UP;
 
                             Vector2 swipeVector = _clickUp - _clickDown;
                             // Atan2(x, y) measures from +Y, and adding 270 (mod 360) makes 0 point
@@ -162,21 +162,21 @@ namespace Braverex.Modules{
                             float ang = (Mathf.Atan2(swipeVector.x, swipeVector.y) * Mathf.Rad2Deg + 270f)%360f;
                                         
                             if(ang >= 315f || ang < 45f ){
-                                touchAngle = TouchGestureDirection.RIGHT;
+                                direction = TouchGestureDirection.RIGHT;
                             }
                             if(ang >= 45f && ang < 135f){
-                                touchAngle = TouchGestureDirection.UP;
+                                direction = TouchGestureDirection.UP;
                             }
                             if(ang >= 135f && ang < 225f){
-                                touchAngle = TouchGestureDirection.LEFT;
+                                direction = TouchGestureDirection.LEFT;
                             }
                             if(ang >= 225f && ang < 315f){
-                                touchAngle = TouchGestureDirection.DOWN;
+                                direction = TouchGestureDirection.DOWN;
                             }
 
                             // Convert.ToInt64 rounds seconds to whole numbers, so most flings
                             // report 0 or 1.
-                            NotifyFling(touchAngle, ang, Convert.ToInt64(_touchTime), _touchDistance);
+                            NotifyFling(direction, ang, Convert.ToInt64(_touchTime), _touchDistance);
                                         
                         }
                     }

@@ -97,11 +97,11 @@ namespace Braverex.Simulator
                 string originalKey = key;
                 // Repeated names get a two-digit suffix: a second "Box" becomes "BOX-01", a third
                 // "BOX-02". Keys depend on the order FindGameObjectsWithTag returns objects.
-                int ck = 1;
+                int suffix = 1;
                 while (notifyableObjects.Keys.Contains(key.ToUpper()))
                 {
-                    key = string.Format("{0}-{1:00}", originalKey, ck);
-                    ck++;
+                    key = string.Format("{0}-{1:00}", originalKey, suffix);
+                    suffix++;
                 }
                 notifyableObjects.Add(key.ToUpper(), go.transform);
             }
@@ -185,16 +185,16 @@ namespace Braverex.Simulator
                     }
                     Vector3 position = tTransform.position * positionScaleFactor;
 
-                    var objectTransformTransform = tTransform.Find("PositionPivot/RotationPivot");
+                    var rotationPivot = tTransform.Find("PositionPivot/RotationPivot");
 
                     Status status = new Status("SIM-OBJECT-LOCATION");
                     status.PutContents("object-id", interactableObject.Key.ToString());
                     status.PutContents("tx", position.x.ToString(CultureInfo.InvariantCulture));
                     status.PutContents("ty", position.y.ToString(CultureInfo.InvariantCulture));
                     status.PutContents("tz", position.z.ToString(CultureInfo.InvariantCulture));
-                    status.PutContents("rx", objectTransformTransform.rotation.eulerAngles.x.ToString(CultureInfo.InvariantCulture));
-                    status.PutContents("ry", objectTransformTransform.rotation.eulerAngles.y.ToString(CultureInfo.InvariantCulture));
-                    status.PutContents("rz", objectTransformTransform.rotation.eulerAngles.z.ToString(CultureInfo.InvariantCulture));
+                    status.PutContents("rx", rotationPivot.rotation.eulerAngles.x.ToString(CultureInfo.InvariantCulture));
+                    status.PutContents("ry", rotationPivot.rotation.eulerAngles.y.ToString(CultureInfo.InvariantCulture));
+                    status.PutContents("rz", rotationPivot.rotation.eulerAngles.z.ToString(CultureInfo.InvariantCulture));
 
                     _remoteSimControl.PostStatus(status);
 

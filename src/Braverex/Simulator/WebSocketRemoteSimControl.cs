@@ -94,8 +94,8 @@ namespace Braverex.Simulator
             {
                 return;
             }
-            string statusMessage = JsonConverter.ResponseToJson(response);
-            Debug.Log(TAG + ": Response: " + statusMessage);
+            string responseMessage = JsonConverter.ResponseToJson(response);
+            Debug.Log(TAG + ": Response: " + responseMessage);
             List<KeyValuePair<int, WebSocket>> targets;
             lock (this) { targets = new List<KeyValuePair<int, WebSocket>>(_connectionsAuthenticated); }
             foreach (KeyValuePair<int, WebSocket> kv in targets)
@@ -105,7 +105,7 @@ namespace Braverex.Simulator
                 {
                     try
                     {
-                        ws.Send(statusMessage);
+                        ws.Send(responseMessage);
                     }
                     catch (WebSocketException e)
                     {

@@ -55,44 +55,44 @@ namespace Braverex.Simulator.Scenes
 
                 // The int overload of Random.Range excludes the maximum, so each width is in
                 // [MinimumSegmentWidth, MaximumSegmentWidth - 1].
-                float MinWidth1 = UnityEngine.Random.Range(MinimumSegmentWidth, MaximumSegmentWidth);
-                float MinWidth2 = UnityEngine.Random.Range(MinimumSegmentWidth, MaximumSegmentWidth);
-                float MinWidth3 = UnityEngine.Random.Range(MinimumSegmentWidth, MaximumSegmentWidth);
+                float SegmentWidth1 = UnityEngine.Random.Range(MinimumSegmentWidth, MaximumSegmentWidth);
+                float SegmentWidth2 = UnityEngine.Random.Range(MinimumSegmentWidth, MaximumSegmentWidth);
+                float SegmentWidth3 = UnityEngine.Random.Range(MinimumSegmentWidth, MaximumSegmentWidth);
 
 
                 // The middle length is at least 1.1 times the sum of the end widths, so both end
                 // pieces fit along it. With widths 2 and 3 and a minimum length of 4 it is at
                 // least 5.5.
-                float BlockLength = UnityEngine.Random.Range(Mathf.Max((MinWidth1 + MinWidth2) * 1.1f, MinimumSegmentLength), Mathf.Max((MinWidth1 + MinWidth2) * 1.5f, MaximumSegmentLength));
+                float BlockLength = UnityEngine.Random.Range(Mathf.Max((SegmentWidth1 + SegmentWidth2) * 1.1f, MinimumSegmentLength), Mathf.Max((SegmentWidth1 + SegmentWidth2) * 1.5f, MaximumSegmentLength));
 
                 Transform block2Scale = Block2.transform.Find("PositionPivot/RotationPivot/ScalePivot");
-                block2Scale.localScale = new Vector3(BlockLength, block2Scale.localScale.y, MinWidth3);
+                block2Scale.localScale = new Vector3(BlockLength, block2Scale.localScale.y, SegmentWidth3);
 
                 Vector3 block2Position = Block2.transform.position;
                 int block1Length = UnityEngine.Random.Range(MinimumSegmentLength, MaximumSegmentLength);
                 int block1Angle = _availableAngles[UnityEngine.Random.Range(0, _availableAngles.Count)];
-                Vector3 block1Position = new Vector3(block2Position.x, block2Position.y, block2Position.z + BlockLength / 2 - MinWidth1 / 2);
+                Vector3 block1Position = new Vector3(block2Position.x, block2Position.y, block2Position.z + BlockLength / 2 - SegmentWidth1 / 2);
                 // At 90 degrees Block1 continues straight from Block2's end, so the middle width
                 // is made equal to Block1's and its scale is reapplied.
                 if (block1Angle == 90)
                 {
                     _availableAngles.Remove(block1Angle);
-                    MinWidth3 = MinWidth1;
-                    block2Scale.localScale = new Vector3(BlockLength, block2Scale.localScale.y, MinWidth3);
+                    SegmentWidth3 = SegmentWidth1;
+                    block2Scale.localScale = new Vector3(BlockLength, block2Scale.localScale.y, SegmentWidth3);
                     block1Position = new Vector3(block2Position.x, block2Position.y, block2Position.z + BlockLength / 2);
                 }
                 // At 0 or 180 degrees Block1 stands across Block2 and is moved sideways by half of
                 // Block2's width, on opposite sides.
                 if (block1Angle == 0)
                 {
-                    block1Position.x -= MinWidth3 / 2;
+                    block1Position.x -= SegmentWidth3 / 2;
                 }
                 if(block1Angle == 180)
                 {
-                    block1Position.x += MinWidth3 / 2;
+                    block1Position.x += SegmentWidth3 / 2;
                 }
                 Transform block1Scale = Block1.transform.Find("PositionPivot/RotationPivot/ScalePivot");
-                block1Scale.localScale = new Vector3(block1Length, block1Scale.localScale.y, MinWidth1);
+                block1Scale.localScale = new Vector3(block1Length, block1Scale.localScale.y, SegmentWidth1);
 
                 Block1.transform.position = block1Position;
                 Block1.transform.eulerAngles = new Vector3(Block1.transform.eulerAngles.x, block1Angle, Block1.transform.eulerAngles.z);
@@ -100,26 +100,26 @@ namespace Braverex.Simulator.Scenes
 
                 int block3Length = UnityEngine.Random.Range(MinimumSegmentLength, MaximumSegmentLength);
                 int block3Angle = _availableAngles[UnityEngine.Random.Range(0, _availableAngles.Count)];
-                Vector3 block3Position = new Vector3(block2Position.x, block2Position.y, block2Position.z - BlockLength / 2 + MinWidth2 / 2);
+                Vector3 block3Position = new Vector3(block2Position.x, block2Position.y, block2Position.z - BlockLength / 2 + SegmentWidth2 / 2);
                 // At 90 Block3 continues straight on, so it takes the middle width; this can only
                 // happen when Block1 is not at 90.
                 if(block3Angle == 90)
                 {
-                    MinWidth2 = MinWidth3;
+                    SegmentWidth2 = SegmentWidth3;
                     block3Position = new Vector3(block2Position.x, block2Position.y, block2Position.z - BlockLength / 2);
                 }
                 // The sideways offset signs are the reverse of Block1's, which matches the
                 // opposite end of Block2.
                 if(block3Angle == 0)
                 {
-                    block3Position.x += MinWidth3 / 2;
+                    block3Position.x += SegmentWidth3 / 2;
                 }
                 if(block3Angle == 180)
                 {
-                    block3Position.x -= MinWidth3 / 2;
+                    block3Position.x -= SegmentWidth3 / 2;
                 }
                 Transform block3Scale = Block3.transform.Find("PositionPivot/RotationPivot/ScalePivot");
-                block3Scale.localScale = new Vector3(block3Length, block3Scale.localScale.y, MinWidth2);
+                block3Scale.localScale = new Vector3(block3Length, block3Scale.localScale.y, SegmentWidth2);
 
                 Block3.transform.position = block3Position;
                 Block3.transform.eulerAngles = new Vector3(Block3.transform.eulerAngles.x, block3Angle, Block3.transform.eulerAngles.z);

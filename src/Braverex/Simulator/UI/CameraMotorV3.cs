@@ -82,15 +82,15 @@ namespace Braverex.Simulator.UI
         //Adjust the camera distance using mousewheel
         public void UpdateZoom()
         {
-            float zoom = 0.01f;
+            float scrollDeadZone = 0.01f;
             // Scroll input within ±0.01 is treated as none. Scrolling up lowers the distance,
             // which zooms in.
-            if (Input.GetAxis("Mouse ScrollWheel") < -zoom)
+            if (Input.GetAxis("Mouse ScrollWheel") < -scrollDeadZone)
             {
                 _desiredDistance = Mathf.Clamp((CameraDistance + (-Input.GetAxis("Mouse ScrollWheel") * MouseWheelSensitivity)), CameraDistanceMax, CameraDistanceMin);
             }
 
-            if (Input.GetAxis("Mouse ScrollWheel") > zoom)
+            if (Input.GetAxis("Mouse ScrollWheel") > scrollDeadZone)
             {
                 _desiredDistance = Mathf.Clamp((CameraDistance + (-Input.GetAxis("Mouse ScrollWheel") * MouseWheelSensitivity)), CameraDistanceMax, CameraDistanceMin);
             }

@@ -291,8 +291,8 @@ namespace Braverex.Simulator.UI
             
             // Lookup keys follow the "actuator-" or "sensor-" prefix plus the lowercased enum
             // name, such as "sensor-" + "distance".
-            var descId = LocalizationSettings.StringDatabase.GetLocalizedString((TableReference)"WorldDescriptions", world.DescriptionId);
-            StandardWorldInfoPanel.transform.Find("WorldDescription/Description").GetComponent<TMP_Text>().text = descId;
+            var description = LocalizationSettings.StringDatabase.GetLocalizedString((TableReference)"WorldDescriptions", world.DescriptionId);
+            StandardWorldInfoPanel.transform.Find("WorldDescription/Description").GetComponent<TMP_Text>().text = description;
 
             var actuatorList = "";
             foreach (var actuator in world.WorldActuators)

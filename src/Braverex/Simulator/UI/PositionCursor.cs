@@ -47,8 +47,8 @@ namespace Braverex.Simulator.UI
 
                 RaycastHit RHit;
                 // A bit mask with only the Default layer set. Triggers are ignored.
-                int LayerNumber = 1 << LayerMask.NameToLayer("Default");
-                if (_worldGrid != null && Physics.Raycast(CameraRay, out RHit, Mathf.Infinity, LayerNumber, QueryTriggerInteraction.Ignore))
+                int layerMask = 1 << LayerMask.NameToLayer("Default");
+                if (_worldGrid != null && Physics.Raycast(CameraRay, out RHit, Mathf.Infinity, layerMask, QueryTriggerInteraction.Ignore))
                 {
                     tilePos = _worldGrid.WorldToCell(RHit.point);
                     // The cell's z is clamped to 0 or above, so a hit below the grid's origin

@@ -317,15 +317,15 @@ namespace Braverex.Simulator.UI
 
             // Listeners are notified using the state from before the toggle: not paused means
             // pause, otherwise resume.
-            foreach (var toDoListeners in _uiListeners)
+            foreach (var listener in _uiListeners)
             {
                 if (!simulationPaused)
                 {
-                    toDoListeners.OnPause();
+                    listener.OnPause();
                 }
                 else
                 {
-                    toDoListeners.OnResume();
+                    listener.OnResume();
                 }
             }
 
@@ -391,9 +391,9 @@ namespace Braverex.Simulator.UI
                 .SpawnedRobotFramework;
             RemoteControlModule rcm = fw.GetComponent<RemoteControlModule>();
 
-            foreach (var toDoListeners in _uiListeners)
+            foreach (var listener in _uiListeners)
             {
-                toDoListeners.OnStop();
+                listener.OnStop();
             }
 
             // The queue is paused first so no queued command restarts the motors before the queue
@@ -411,9 +411,9 @@ namespace Braverex.Simulator.UI
             // Update.
             spawnerManager.SpawnRobots();
             
-            foreach (var toDoListeners in _uiListeners)
+            foreach (var listener in _uiListeners)
             {
-                toDoListeners.OnReset();
+                listener.OnReset();
             }
         }
 
@@ -432,9 +432,9 @@ namespace Braverex.Simulator.UI
             
             // Listeners are told after the scene objects are destroyed and before the world select
             // scene loads.
-            foreach (var toDoListeners in _uiListeners)
+            foreach (var listener in _uiListeners)
             {
-                toDoListeners.OnBack();
+                listener.OnBack();
             }
             
             SceneLoader.LoadScene(worldSelectSene);

@@ -27,13 +27,13 @@ namespace Selvador.SmartProceduralIndicators.SmartArrowUtilities
         /// <param name="lineEndPoint">A second point defining the straight line.</param>
         public static Vector3[] LineSphereIntersection(Vector3 center, float radius, Vector3 lineStartPoint, Vector3 lineEndPoint)
         {
-            Vector3 vectorQuadratic = lineEndPoint - lineStartPoint; // Direction vector of line
+            Vector3 lineDirection = lineEndPoint - lineStartPoint; // Direction vector of line
             Vector3 vectorToCenter = lineStartPoint - center; // Vector from startPoint of line to the center of the sphere
 
             // We need to solve the quadratic equation:
             // t^2 * ( line * line ) + 2t ( vecToCenter * line) + ( vecToCenter * vecToCenter ) - radKuad = 0
-            float quaA = Vector3.Dot(vectorQuadratic, vectorQuadratic);
-            float quaB = 2 * Vector3.Dot(vectorToCenter, vectorQuadratic);
+            float quaA = Vector3.Dot(lineDirection, lineDirection);
+            float quaB = 2 * Vector3.Dot(vectorToCenter, lineDirection);
             // quaC is negative when lineStartPoint lies inside the sphere.
             float quaC = Vector3.Dot(vectorToCenter, vectorToCenter) - (radius * radius);
 
@@ -56,8 +56,8 @@ namespace Selvador.SmartProceduralIndicators.SmartArrowUtilities
                     // The hits are ordered nearest to lineStartPoint first. A tangent line gives
                     // two equal points.
                     Vector3[] hits = new Vector3[2];
-                    hits[0] = lineStartPoint + (vectorQuadratic * t1);
-                    hits[1] = lineStartPoint + (vectorQuadratic * t2);
+                    hits[0] = lineStartPoint + (lineDirection * t1);
+                    hits[1] = lineStartPoint + (lineDirection * t2);
                     return hits;
 
                 }
@@ -68,11 +68,11 @@ namespace Selvador.SmartProceduralIndicators.SmartArrowUtilities
                     Vector3[] hits = new Vector3[1];
                     if (t1 >= 0)
                     {
-                        hits[0] = lineStartPoint + (vectorQuadratic * t1);
+                        hits[0] = lineStartPoint + (lineDirection * t1);
                     }
                     else if (t2 >= 0)
                     {
-                        hits[0] = lineStartPoint + (vectorQuadratic * t2);
+                        hits[0] = lineStartPoint + (lineDirection * t2);
                     }
                     else
                     {

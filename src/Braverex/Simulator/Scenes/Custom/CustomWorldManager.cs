@@ -522,18 +522,18 @@ namespace Braverex.Simulator.Scenes.Custom
                 worldPosition.y += 0.1f; //raise spawners over the ground.
                 String objectKey = robotSpawner.Id;
                 // Spawns the object
-                GameObject braverex = Instantiate(RobotSpawnerPrefabs[objectKey], worldPosition, Quaternion.identity, m_InteractableElements.transform);
+                GameObject spawnerObject = Instantiate(RobotSpawnerPrefabs[objectKey], worldPosition, Quaternion.identity, m_InteractableElements.transform);
 
                 // Set Y rotation (old)
-                braverex.transform.Find("PositionPivot/RotationPivot").localEulerAngles = new Vector3(0, robotSpawner.Rotation);
+                spawnerObject.transform.Find("PositionPivot/RotationPivot").localEulerAngles = new Vector3(0, robotSpawner.Rotation);
 
                 // Add Element Instance to the world
                 // Destroy the colliders and the rigid bodies so the robot doesnt interfere with elements
-                CustomWorldObjectData spawnWorldData = braverex.GetComponentInChildren<CustomWorldObjectData>();
+                CustomWorldObjectData spawnWorldData = spawnerObject.GetComponentInChildren<CustomWorldObjectData>();
 
-                if (EditMode) ToggleRigidBodies(braverex, false);
+                if (EditMode) ToggleRigidBodies(spawnerObject, false);
 
-                SpawnerOptions robotConfig = braverex.GetComponent<SpawnerOptions>();
+                SpawnerOptions robotConfig = spawnerObject.GetComponent<SpawnerOptions>();
                 BraverexSimContext.RobotTypes selectedRobot = BraverexSimContext.RobotTypes.Default;
                 // A fixed robot is used only if the stored name parses and is among the known
                 // robot types. Otherwise the spawner falls back to the default choice. A name that
@@ -569,9 +569,9 @@ namespace Braverex.Simulator.Scenes.Custom
                 }
 
                 // Robots are registered under the robot spawners objects, not as a scene object.
-                braverex.transform.parent = m_BraverexSpawnerElements.transform;
+                spawnerObject.transform.parent = m_BraverexSpawnerElements.transform;
 
-                sceneSpawnerElements.Add(braverex, robotSpawner);
+                sceneSpawnerElements.Add(spawnerObject, robotSpawner);
             }
         }
 

@@ -74,8 +74,8 @@ namespace Braverex.Simulator.Scenes.Objects
         // This function is meant to be used for the editor mode, so the base flow to trigger an initialization is different.
         public void RespawnRobot() {
 
-            BraverexFramework spawner = SpawnedRobotFramework;
-            RemoteControlModule rcModule = spawner.GetComponent<RemoteControlModule>();
+            BraverexFramework robotFramework = SpawnedRobotFramework;
+            RemoteControlModule rcModule = robotFramework.GetComponent<RemoteControlModule>();
 
             if (rcModule != null)
             {
@@ -86,9 +86,9 @@ namespace Braverex.Simulator.Scenes.Objects
             }
 
             // This will be done in the wheels plugin, but we need to stop the wheels and reset velocity before dealing with the rigidbodies.
-            if (spawner.GetIRob() != null) {
-                spawner.GetIRob().StopMotors();
-                spawner.GetIRob().ResetRob();
+            if (robotFramework.GetIRob() != null) {
+                robotFramework.GetIRob().StopMotors();
+                robotFramework.GetIRob().ResetRob();
             }
 
             // in case the battery module is present

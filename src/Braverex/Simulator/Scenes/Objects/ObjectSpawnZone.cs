@@ -39,15 +39,15 @@ namespace Braverex.Simulator.Scenes.Objects
         public void SpawnObject(bool isHologram, Transform interactableObjects) {
             if (CustomWorldObjectPrefabs.Count <= 0) return;
 
-            var size = GetComponentInChildren<MeshRenderer>().bounds;
+            var bounds = GetComponentInChildren<MeshRenderer>().bounds;
 
             Vector3 randPosition;
 
             // Random positions lie within the mesh's x and z footprint at its bottom y. Holograms
             // always use the centre.
             if (RandomMode && !isHologram)
-                randPosition = new Vector3(Random.Range(size.min.x, size.max.x), size.min.y,
-                    Random.Range(size.min.z, size.max.z));
+                randPosition = new Vector3(Random.Range(bounds.min.x, bounds.max.x), bounds.min.y,
+                    Random.Range(bounds.min.z, bounds.max.z));
             else
                 randPosition = GetZoneCenter();
 

@@ -152,9 +152,9 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
         {
             //Get heading
             Vector3 heading = (point - origin);
-            var dot = Vector3.Project(heading, direction);
+            var projection = Vector3.Project(heading, direction);
 
-            return origin + dot;
+            return origin + projection;
         }
     }
 }
