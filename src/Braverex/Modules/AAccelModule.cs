@@ -21,7 +21,7 @@ namespace Braverex.Modules
 
 		//The manager of the object
 		protected IRemoteControlModule rcModule;
-        protected BraverexManager dn;
+        protected BraverexManager manager;
 
 		/// <summary>
 		/// Startup the specified manager.

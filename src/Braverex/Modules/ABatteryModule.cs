@@ -15,7 +15,7 @@ namespace Braverex.Modules
         protected HashSet<IBatteryListener> listeners = new HashSet<IBatteryListener>();
 
         protected IRemoteControlModule rcModule;
-        protected BraverexManager dp;
+        protected BraverexManager manager;
         
         private static long _SLOW_REMOTE_NOTIFICATION_PERIOD = 1000;
         private static long _MID_REMOTE_NOTIFICATION_PERIOD = 500;

@@ -13,7 +13,7 @@ namespace Braverex.Modules
         private HashSet<IBrightnessListener> _listeners;
 
         protected IRemoteControlModule rcModule;
-        protected BraverexManager dq;
+        protected BraverexManager manager;
 
         private static long _SLOW_REMOTE_NOTIFICATION_PERIOD = 1000;
         private static long _MID_REMOTE_NOTIFICATION_PERIOD = 500;

@@ -39,8 +39,8 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
 
         public EditorUIState CurrentUIState = EditorUIState.IDLE;
 
-        private float lTemp = 0;
-        private float rTemp = 0;
+        private float leftDownTime = 0;
+        private float rightDownTime = 0;
 
         public bool PendingSaveChanges = false;
 
@@ -270,27 +270,27 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
 
         void Update()
         {
-            bool check = false;
-            bool checkClick = false;
+            bool rightClick = false;
+            bool rightHold = false;
             if (Input.GetMouseButtonDown(1))
             {
                 // The press time is kept across frames so the release frame can measure how long
                 // the right button was held.
-                rTemp = Time.time;
+                rightDownTime = Time.time;
             }
 
             // A right-button release under 0.2 s after its press counts as a click (cancels
-            // placing or editing); a longer hold sets checkClick instead, so dragging the right
+            // placing or editing); a longer hold sets rightHold instead, so dragging the right
             // button does not cancel.
-            if (Input.GetMouseButtonUp(1) && (Time.time - rTemp < 0.2))
+            if (Input.GetMouseButtonUp(1) && (Time.time - rightDownTime < 0.2))
             {
-                check = true;
-                rTemp = 0;
+                rightClick = true;
+                rightDownTime = 0;
             }
-            if (Input.GetMouseButtonUp(1) && (Time.time - rTemp >= 0.2))
+            if (Input.GetMouseButtonUp(1) && (Time.time - rightDownTime >= 0.2))
             {
-                checkClick = true;
-                rTemp = 0;
+                rightHold = true;
+                rightDownTime = 0;
             }
 
             UpdateUIButtonsStatus();
@@ -338,7 +338,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
                     }
 
                     // Cancel Placement
-                    if (check)
+                    if (rightClick)
                     {
                         ObjectCursor.UngrabObject();
                         ChangeState(EditorUIState.IDLE);
@@ -367,7 +367,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
                     }
                         
                     // Stop Editing
-                    if (check && !EventSystem.current.IsPointerOverGameObject())
+                    if (rightClick && !EventSystem.current.IsPointerOverGameObject())
                     {
                         EditCursor.StopEditObject();
                         HideObjectProperties();
