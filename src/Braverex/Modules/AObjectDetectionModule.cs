@@ -85,8 +85,8 @@ namespace Braverex.Modules
                         dectectionStatus.PutContents("posy", (obj.Position.y).ToString() ?? "");
                         dectectionStatus.PutContents("width", (obj.Size.x).ToString() ?? "");
                         dectectionStatus.PutContents("height", (obj.Size.y).ToString() ?? "");
-                        dectectionStatus.PutContents("confidence", ((float)obj.Confidence).ToString(CultureInfo.InvariantCulture));
-                        dectectionStatus.PutContents("timestamp", ((string)frame_id));
+                        dectectionStatus.PutContents("confidence", obj.Confidence.ToString(CultureInfo.InvariantCulture));
+                        dectectionStatus.PutContents("timestamp", frame_id);
 
 
                         this.rcModule.PostStatus(dectectionStatus);
@@ -106,7 +106,7 @@ namespace Braverex.Modules
                 dectectionStatus.PutContents("width", "0");
                 dectectionStatus.PutContents("height", "0");
                 dectectionStatus.PutContents("confidence", ((float)0).ToString(CultureInfo.InvariantCulture));
-                dectectionStatus.PutContents("timestamp", ((string)frame_id));
+                dectectionStatus.PutContents("timestamp", frame_id);
 
                 this.rcModule.PostStatus(dectectionStatus);
 

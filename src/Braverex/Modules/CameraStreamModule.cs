@@ -137,9 +137,9 @@ namespace Braverex.Modules
                 var fw = this._manager.GetFramework();
                 // Each instance listens on 40405 + 10 * BraverexIDX on loopback, e.g. index 2 uses
                 // 40425.
-                _tcpListener = new TcpListener(System.Net.IPAddress.Parse("127.0.0.1"), _basePort + (int)fw.BraverexIDX * 10);
+                _tcpListener = new TcpListener(System.Net.IPAddress.Parse("127.0.0.1"), _basePort + fw.BraverexIDX * 10);
                 _tcpListener.Start();
-                _manager.Log(_TAG, String.Format("Stream Server is listening 127.0.0.1:{0}", _basePort + (int)fw.BraverexIDX * 10));
+                _manager.Log(_TAG, String.Format("Stream Server is listening 127.0.0.1:{0}", _basePort + fw.BraverexIDX * 10));
                 while (true)
                 {
                     TcpClient client = _tcpListener.AcceptTcpClient();

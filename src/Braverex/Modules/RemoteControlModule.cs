@@ -25,9 +25,9 @@ namespace Braverex.Modules
 
 
         //Frequency Configuration
-        public int HardQueueCap = 50;
-        public int HardCommandsPerSecond = 30;
-        public int SoftCommandsPerSecond = 10;
+        public int HardQueueCap = _NORMAL_QUEUE_CAP;
+        public int HardCommandsPerSecond = _NORMAL_HARD_COMMAND_PER_SEC;
+        public int SoftCommandsPerSecond = _NORMAL_SOFT_COMMAND_PER_SEC;
         public DisplayMessageManager MessageManager;
 
         //Frequency settings

@@ -265,7 +265,7 @@ namespace Braverex.Modules
             
             // Milliseconds counted from DateTime's year-one origin on the local clock, not from
             // the Unix epoch.
-            var timestamp = (long)(DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond);
+            var timestamp = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
 
             // Except compares by Aruco id and yields each id once. Lost events go out before
             // appear events, then the full list is sent even when empty.

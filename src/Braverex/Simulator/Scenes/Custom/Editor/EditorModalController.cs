@@ -121,7 +121,7 @@ namespace Braverex.Simulator.Scenes.Custom.Editor
                 var size = FloorSizes.Values.ToList()[i];
                 if (worldSize == size)
                 {
-                    pos = (int) i;
+                    pos = i;
                     break;
                 }
             }
