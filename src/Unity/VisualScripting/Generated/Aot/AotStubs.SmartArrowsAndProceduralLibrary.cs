@@ -8,9 +8,9 @@ using Unity.VisualScripting;
 namespace Unity.VisualScripting.Generated.Aot
 {
     /// <summary>
-    /// Preserve, put once on the class in AotStubs.8.cs, keeps this class through managed code
-    /// stripping. Nothing in the shown code calls its methods, so without the attribute the linker
-    /// could drop the class and every reference it holds.
+    /// Preserve, put once on the class in AotStubs.BraverexSimulatorUI.cs, keeps this class through
+    /// managed code stripping. Nothing in the shown code calls its methods, so without the
+    /// attribute the linker could drop the class and every reference it holds.
     /// </summary>
     public partial class AotStubs
     {

@@ -10,8 +10,8 @@ namespace Unity.VisualScripting.Generated.Aot
     /// StaticFunctionInvoker type directly in code. Code reached only through reflection or a
     /// visual-script graph has no such direct reference, so on ahead-of-time compiled platforms it
     /// can be stripped or never compiled. These references keep it in the build. Preserve, put
-    /// once on the class in AotStubs.8.cs, keeps this class from being removed by managed code
-    /// stripping, and each method carries its own Preserve mark as well.
+    /// once on the class in AotStubs.BraverexSimulatorUI.cs, keeps this class from being removed
+    /// by managed code stripping, and each method carries its own Preserve mark as well.
     /// </summary>
     public partial class AotStubs
     {
