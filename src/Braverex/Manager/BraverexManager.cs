@@ -167,6 +167,7 @@ namespace Braverex.Manager
         public void Shutdown()
         {
             Log(LogLvl.INFO, TAG, "Shutting down Braverex Manager.");
+            // The state is set to OFF at the start, so a later Startup loads the modules again.
             FrameworkStateChanged(BraverexManagerState.OFF);
             Debug.Log("Shutting down " + Modules.Count + " modules.");
             // Modules are shut down in load order; an ArgumentNullException from one module does
@@ -192,9 +193,6 @@ namespace Braverex.Manager
                     NotifyModuleError(ex);
                 }
             }
-
-            // The state is set to OFF at the start, so a later Startup loads the modules again.
-            Modules.Clear();
         }
 
         public List<ModuleConfig> GetModuleConfigs()
