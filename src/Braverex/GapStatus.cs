@@ -19,7 +19,7 @@ namespace Braverex
             return _gap;
         }
 
-        private void SetGap(bool gap)
+        public void SetGap(bool gap)
         {
             _gap = gap;
         }

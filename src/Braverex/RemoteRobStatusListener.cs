@@ -29,6 +29,7 @@ namespace Braverex
             {
                 status.PutContents(f.GetId().ToString(), f.ThereIsFall().ToString());
             }
+            _rrmodule.GetComponent<IRemoteControlModule>().PostStatus(status);
         }
 
         public void OnGapsStatus(HashSet<GapStatus> gaps)

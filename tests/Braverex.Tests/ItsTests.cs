@@ -62,7 +62,7 @@ namespace Braverex.Tests
         }
 
         [Theory]
-        [InlineData(3, "Text1_State Text2_State Text3_State Text4_State Practice_World_State Practice_World_State")]
+        [InlineData(3, "Text1_State Text2_State Text3_State Text4_State Practice_World_State Trial_World_State")]
         [InlineData(1, "Text1_State Text2_State Text3_State Text5_State Text6_State Practice_World_State")]
         public void TheExitButtonStepsThroughTheTextsByProgrammingLevel(int level, string states)
         {

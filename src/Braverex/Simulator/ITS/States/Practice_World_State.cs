@@ -22,10 +22,8 @@ namespace Braverex.Simulator.ITS.States
         
         public override void Execute(TaskManager manager)
         {
-            // On exit the flag is cleared, so a further press re-enters this same state and shows
-            // the text again.
             if (manager.textExitButtonFlag)
-                manager.FSM.ChangeState(Practice_World_State.Instance);
+                manager.FSM.ChangeState(Trial_World_State.Instance);
         }
         
         public override void Exit(TaskManager manager)
